@@ -1,0 +1,377 @@
+namespace Felix
+{
+    using System.Drawing;
+    using System.Collections;
+    using System.ComponentModel;
+    using System.Windows.Forms;
+    using System.Reflection;
+    using Agilent.TMFramework.DataVisualization;
+
+    public partial class E7495App : System.Windows.Forms.Form
+    {
+        private MainMenu mainMenu1;
+        private MenuItem menuFile;
+        private MenuItem menuOpen;
+        private MenuItem menuOpenFile;
+        private MenuItem menuCurPlt;
+        private MenuItem menuTransfer;
+        private MenuItem menuSave;
+        private MenuItem menuSaveAs;
+        private MenuItem menuClose;
+        private MenuItem menuItem1;
+        private MenuItem menuPrint;
+        private MenuItem menuItem2;
+        private MenuItem menuExit;
+        private MenuItem menuEdit;
+        private MenuItem menuCopy;
+        private MenuItem menuView;
+        private MenuItem menuToolbars;
+        private MenuItem menuVMarker;
+        private MenuItem menuVOverlay;
+        private MenuItem menuVZoom;
+        private MenuItem menuItem4;
+        private MenuItem menuMarkerInfo;
+        private MenuItem menuLegend;
+        private MenuItem menuAddDet;
+        private MenuItem menuGrid;
+        private MenuItem menuTools;
+        private MenuItem menuMarker;
+        private MenuItem menuAddMark;
+        private MenuItem menuRemMark;
+        private MenuItem menuEditMark;
+        private MenuItem menuOverlay;
+        private MenuItem menuAddOver;
+        private MenuItem menuRemOver;
+        private MenuItem menuEditOver;
+        private MenuItem menuZoom;
+        private MenuItem menuAdjZoom;
+        private MenuItem menuAutoAdj;
+        private MenuItem menuZoomIn;
+        private MenuItem menuZoomOut;
+        private MenuItem menuItem5;
+        private MenuItem menuConfig;
+        private MenuItem menuHelp;
+        private MenuItem menuContents;
+        private MenuItem menuIndex;
+        private MenuItem menuItem7;
+        private MenuItem menuAbout;
+        private ToolBar toolBar1;
+        private ImageList ToolbarImages;
+        private ToolBarButton tbOpen;
+        private ToolBarButton tbSave;
+        private ToolBarButton tbPrint;
+        private ToolBarButton Sep1;
+        private ToolBarButton tbCopy;
+        private ToolBarButton Sep2;
+        private ToolBarButton tbAddMark;
+        private ToolBarButton tbRemMark;
+        private ToolBarButton tbEdMark;
+        private ToolBarButton Sep3;
+        private ToolBarButton tbAddOver;
+        private ToolBarButton tbRemOver;
+        private ToolBarButton tbEdOver;
+        private ToolBarButton Sep4;
+        private ToolBarButton tbZIn;
+        private ToolBarButton tbZOut;
+        private ToolBarButton tbAAZoom;
+        private StatusBar statusBar1;
+        private StatusBarPanel statusBarPanel1;
+        private StatusBarPanel statusBarPanel2;
+        private StatusBarPanel statusBarPanel3;
+        private Panel WorkSpace;
+        private XYGraph xyGraph1;
+        private Panel panMarkInfo;
+        private Panel panComment;
+        private Panel panLegend;
+        private TabControl legTabs;
+        private Panel panAddInfo1;
+        private Panel panAddInfo2;
+        private Panel panGPS2;
+        private Panel panMetrics1;
+        private Panel panSetUp1;
+        private Panel panGPS1;
+        private Panel panMetrics2;
+        private Panel panSetUp2;
+        private Label lMIc;
+        private Label lCOMc;
+        private TextBox tbComment;
+        private Label lGPS1c;
+        private Label lSU1c;
+        private Label lMet1c;
+        private Label lGPS1Lat;
+        private Label lGPS1Lon;
+        private Label lGPS1Alt;
+        private Label lGPS1Time;
+        private Label lGPS1Sat;
+        private Label lSU1StartDc;
+        private Label lSU1StopDc;
+        private Label lSU1CalStartc;
+        private Label lSU1CalStopc;
+        private Label lSU1CableAttenc;
+        private Label lSU1CableTc;
+        private Label lSU1PrVelc;
+        private Label lSU1StartDist;
+        private Label lSU1CalStart;
+        private Label lSU1CalStop;
+        private Label lSU1StopDist;
+        private Label lSU1CableType;
+        private Label lSU1PropVel;
+        private Label lSU1CableAtten;
+        private Label lM1RLc;
+        private Label lM1Dc;
+        private Label lM1P1c;
+        private Label lM1P2c;
+        private Label lM1P3c;
+        private Label lM1P4c;
+        private Label lM1RL1;
+        private Label lM1RL2;
+        private Label lM1RL3;
+        private Label lM1RL4;
+        private Label lM1D4;
+        private Label lM1D3;
+        private Label lM1D2;
+        private Label lM1D1;
+        private Label lM1mark;
+        private Label lM2mark;
+        private Label lM3mark;
+        private Label lM4mark;
+        private Label lM5mark;
+        private Label lM6mark;
+        private Label lM1xval;
+        private Label lM1xunit;
+        private Label lM1yunit;
+        private Label lM1yval;
+        private Label lM2yunit;
+        private Label lM2yval;
+        private Label lM2xunit;
+        private Label lM2xval;
+        private Label lM3yunit;
+        private Label lM3yval;
+        private Label lM3xunit;
+        private Label lM3xval;
+        private Label lM6yunit;
+        private Label lM6yval;
+        private Label lM6xunit;
+        private Label lM6xval;
+        private Label lM5yunit;
+        private Label lM5yval;
+        private Label lM5xunit;
+        private Label lM5xval;
+        private Label lM4yunit;
+        private Label lM4yval;
+        private Label lM4xunit;
+        private Label lM4xval;
+        private Label lM1delt;
+        private Label lM2delt;
+        private Label lM3delt;
+        private Label lM4delt;
+        private Label lM5delt;
+        private Label lM6delt;
+        private Label lGPS2Sat;
+        private Label lGPS2Time;
+        private Label lGPS2Alt;
+        private Label lGPS2Lon;
+        private Label lGPS2Lat;
+        private Label lSU2StopFreq;
+        private Label lSU2CalStop;
+        private Label lSU2CalStart;
+        private Label lSU2StartFreq;
+        private Label lSU2CalStopc;
+        private Label lSU2CalStartc;
+        private Label lSU2StopFreqc;
+        private Label lSU2StartFreqc;
+        private Label label31;
+        private Label label32;
+        private Label label33;
+        private Label label34;
+        private Label label35;
+        private Label lSU2NA;
+        private Label lSU1NA;
+        private Label lM2WSWR;
+        private Label lM2WRL;
+        private Label lM2WF;
+        private Label lM2BSWR;
+        private Label lM2BRL;
+        private Label lM2BF;
+        private Label lGPS2c;
+        private Label lSU2c;
+        private Label lMet2c;
+        private Panel SplashScreen;
+        private Label lSplashScreen;
+        private IContainer components;
+        private string AppTitle;
+        private string Version;
+        private string Installer;
+        private string BuildDate;
+        private bool isOpen;
+        private bool requiresSave;
+        private int countOverlay;
+        private int MaxOver;
+        private int countMarker;
+        private int MaxMarker;
+        private double start;
+        private double stop;
+        private TraceData data;
+        private TraceData Overlay1;
+        private TraceData Overlay2;
+        private TraceData Overlay3;
+        private TraceData Overlay4;
+        private ArrayList ColList;
+        private ArrayList AllColList;
+        private LineData[] OverlayList;
+        private ComboBox StyleList;
+        private ComboBox TraceList;
+        private ComboBox ColorList;
+        private TextBox thick;
+        private int oldTrSel;
+        private string xunit;
+        private string yunit;
+        private MarkerData[] markers;
+        private double xticksp;
+        private double yticksp;
+        private Color[] TraceCols;
+        private ImageList tabimage;
+        private Image im;
+        private ComboBox Markerlist;
+        private Label lMyunit;
+        private Label lMyval;
+        private Label lMxunit;
+        private Label lMxval;
+        private Label lMtrace;
+        private Label lMimage;
+        private Label lMmark;
+        private ComboBox ShapeList;
+        private CheckBox cbHorCur;
+        private CheckBox cbVerCur;
+        private int OldMark;
+        private MarkerData[] MarkArray;
+        private Label lEMxunit;
+        private TextBox tEMXpos;
+        private ComboBox EMdeltamarkers;
+        private Image AbtImg;
+        private ToolBarButton tbSaveAll;
+        private MenuItem menuSaveAll;
+        private Panel panel1;
+        private ToolBar toolBar2;
+        private ContextMenu m_ScreenContextMenu;
+        private MenuItem m_ScreenContextMenuPrint;
+        private MenuItem m_ScreenContextMenuPrintGraph;
+        private MenuItem m_ScreenContextMenuCopy;
+        private MenuItem m_ScreenContextMenuCopyGraph;
+        private MenuItem m_editMenuCopyGraph;
+        private Label[] marklab;
+
+        public double xyGraph1_xAxisTick;
+        public bool minimise;
+
+        public E7495App()
+        {
+            minimise = false;
+            AppTitle = "E7495A/B Antenna Measurements Post Processor";
+            Version = "A.01.05";
+            Installer = "1.01.0500";
+            BuildDate = "01 December 2005";
+            InitializeComponent();
+            Text = AppTitle;
+            statusBarPanel1.Text = "";
+            MinimumSize = Size;
+            AbtImg = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("E7495xPostProc.AboutImage.JPG"));
+            lSplashScreen.Image = AbtImg;
+
+            ColList = new ArrayList();
+            ColList.Add(Color.LawnGreen);
+            ColList.Add(Color.Magenta);
+            ColList.Add(Color.Yellow);
+            ColList.Add(Color.DeepPink);
+            ColList.Add(Color.Aqua);
+
+            AllColList = new ArrayList();
+            AllColList.Add(Color.White);
+            AllColList.Add(Color.Yellow);
+            AllColList.Add(Color.LawnGreen);
+            AllColList.Add(Color.Blue);
+            AllColList.Add(Color.Aqua);
+            AllColList.Add(Color.DeepPink);
+            AllColList.Add(Color.Magenta);
+            AllColList.Add(Color.Red);
+            AllColList.Add(Color.DarkViolet);
+
+            isOpen = false;
+            requiresSave = false;
+            start = -100d;
+            stop = 100d;
+            countMarker = 0;
+            MaxMarker = 6;
+            countOverlay = 0;
+            MaxOver = 4;
+            xunit = null;
+            yunit = null;
+            xticksp = -1d;
+            yticksp = -1d;
+            data = null;
+            Overlay1 = null;
+            Overlay2 = null;
+            Overlay3 = null;
+            Overlay4 = null;
+
+            markers = new MarkerData[MaxMarker];
+            for (int i = 0; i < MaxMarker; i++)
+            {
+                markers[i] = null;
+            }
+
+            marklab = new Label[MaxMarker];
+            for (int i = 0; i < MaxMarker; i++)
+            {
+                marklab[i] = new Label();
+                marklab[i].Visible = false;
+                marklab[i].Size = new Size(9, 14);
+                marklab[i].BackColor = Color.Black;
+                marklab[i].TextAlign = ContentAlignment.MiddleCenter;
+                WorkSpace.Controls.Add(marklab[i]);
+            }
+
+            TraceCols = new Color[MaxOver + 1];
+            for (int i = 0; i <= MaxOver; i++)
+            {
+                TraceCols[i] = Color.Empty;
+            }
+
+            tabimage = new ImageList();
+            tabimage.ImageSize = new Size(12, 10);
+            im = new Bitmap(12, 10);
+            tabimage.Images.Add(im);
+            legTabs.ImageList = tabimage;
+
+            menuCurPlt.Enabled = false;
+            menuCurPlt.Visible = false;
+            menuTransfer.Enabled = false;
+            menuTransfer.Visible = false;
+            menuPrint.Enabled = false;
+            menuPrint.Visible = false;
+            tbPrint.Enabled = false;
+            tbPrint.Visible = false;
+            menuConfig.Enabled = false;
+            menuConfig.Visible = false;
+            menuIndex.Enabled = false;
+            menuIndex.Visible = false;
+            menuContents.Enabled = false;
+            menuContents.Visible = false;
+            menuItem1.Visible = false;
+            menuItem1.Enabled = false;
+            menuItem5.Visible = false;
+            menuItem5.Enabled = false;
+            menuItem7.Visible = false;
+            menuItem7.Enabled = false;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
