@@ -11,8 +11,6 @@ namespace Felix
     using global::System.Windows.Forms;
 
     using global::Agilent.Felix.Drawing;
-    using global::Agilent.TMFramework.DataVisualization.Felix.WinForms.DataDisplay;
-    using E7495xPostProc;
 
     #endregion
 

@@ -10,7 +10,7 @@ namespace Felix{
 /// </summary>
 public partial class E7495App : System.Windows.Forms.Form{
 #region main(string[] args)
-	[STAThread()]public static void main(String[] args) 
+	[STAThread()]public static void Main(String[] args) 
 	{
 		System.Windows.Forms.Application.Run(new E7495App());
 	} //main(String[])
@@ -104,7 +104,7 @@ public partial class E7495App : System.Windows.Forms.Form{
 				return;
 			}
 			this.statusBarPanel1.Text = "Opening...";
-			this.data = this.FileHandler.readFile(name);//read data from the file
+			this.data = FileHandler.readFile(name);//read data from the file
 			if(this.data!=null)
 			{
 				this.data.Path = name;//set path
@@ -387,7 +387,7 @@ public partial class E7495App : System.Windows.Forms.Form{
 				}
 				//convert units if needed
 
-				this.FileHandler.writeFile(currentdata.Path,currentdata);
+				FileHandler.writeFile(currentdata.Path,currentdata);
 				
 				//Change back units if needed
 				if(currentdata.XUnit!=null && !currentdata.XUnit.Equals(this.xunit) && currentdata.TraceType.Equals("DTF")){
@@ -511,7 +511,7 @@ public partial class E7495App : System.Windows.Forms.Form{
 				}
 				//convert units if needed
 
-				this.FileHandler.writeFile(name,currentdata);
+				FileHandler.writeFile(name,currentdata);
 				
 				//Change back units if needed
 				if(currentdata.XUnit!=null && !currentdata.XUnit.Equals(this.xunit) && currentdata.TraceType.Equals("DTF")){

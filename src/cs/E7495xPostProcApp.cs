@@ -3,12 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Agilent.TMFramework.DataVisualization;
-using Agilent.TMFramework.ApplicationFramework;
-using Agilent.TMFramework.MeasurementEngine;
-using Agilent.TMFramework.InstrumentIO;
-using Agilent.TMFramework.UI;
-using Agilent.TMFramework.UI.Controls;
-using Agilent.Felix;
 using Agilent.Felix.Drawing;
 
 namespace Felix

@@ -2,11 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Agilent.TMFramework;
 using Agilent.TMFramework.DataVisualization;
-using Agilent.Felix;
-using Agilent.Felix.Drawing.HelperMethods;
-using Agilent.Felix.Drawing.Interactors;
 
 namespace Felix
 {

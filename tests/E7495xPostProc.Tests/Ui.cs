@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Felix;
+
+namespace E7495xPostProc.Tests
+{
+	// Drives the real main window: reaches its private fields and handlers by reflection, and answers
+	// the modal dialogs that its handlers open (file dialogs, message boxes, the program's small forms).
+	public static class Ui
+	{
+		private static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
+		private static readonly List<string> messages = new List<string>();
+		private static readonly Timer timer = new Timer { Interval = 40 };
+		private static DateTime idleSince = DateTime.MaxValue;
+
+		static Ui()
+		{
+			timer.Tick += delegate { Answer(); };
+		}
+
+		public static string DataFile(string name)
+		{
+			return Path.Combine(Path.GetDirectoryName(typeof(Ui).Assembly.Location), "Data", name);
+		}
+
+		public static E7495App Start()
+		{
+			answers.Clear();
+			messages.Clear();
+			E7495App app = new E7495App();
+			app.Show();
+			Application.DoEvents();
+			return app;
+		}
+
+		public static T Get<T>(object o, string field)
+		{
+			return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+		}
+
+		public static void Set(object o, string field, object value)
+		{
+			o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
+		}
+
+		public static object Call(object o, string method, params object[] args)
+		{
+			MethodInfo m = o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic).First(x => x.Name == method && x.GetParameters().Length == args.Length);
+			return m.Invoke(o, args);
+		}
+
+		public static string Text(E7495App app, string label)
+		{
+			return Get<Control>(app, label).Text;
+		}
+
+		// Starts a job from its menu item, as a user's click does.
+		public static void Menu(E7495App app, string item, params Action<Form>[] dialogs)
+		{
+			Run(dialogs, () => Get<MenuItem>(app, item).PerformClick());
+		}
+
+		// Starts a job from its toolbar button.
+		public static void Toolbar(E7495App app, string button, params Action<Form>[] dialogs)
+		{
+			ToolBar bar = Get<ToolBar>(app, "toolBar1");
+			ToolBarButton b = Get<ToolBarButton>(app, button);
+			MethodInfo raise = typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.Instance | BindingFlags.NonPublic);
+			Run(dialogs, () => raise.Invoke(bar, new object[] { new ToolBarButtonClickEventArgs(b) }));
+		}
+
+		// Runs an action while the given answers wait for the dialogs it opens, one each, in order;
+		// a dialog that nothing answers is cancelled after a while and fails the test.
+		public static void Run(Action<Form>[] dialogs, Action action)
+		{
+			messages.Clear();
+			foreach (Action<Form> d in dialogs)
+				answers.Enqueue(d);
+			idleSince = DateTime.MaxValue;
+			timer.Start();
+			try
+			{
+				action();
+				Application.DoEvents();
+			}
+			catch (TargetInvocationException e)
+			{
+				throw e.InnerException;
+			}
+			finally
+			{
+				timer.Stop();
+			}
+			if (answers.Count > 0)
+			{
+				int left = answers.Count;
+				answers.Clear();
+				throw new InvalidOperationException(left + " expected dialog(s) did not open");
+			}
+			if (messages.Any(m => m.StartsWith("UNANSWERED")))
+				throw new InvalidOperationException(string.Join("\n", messages));
+		}
+
+		// The texts of the message boxes that the last action showed.
+		public static List<string> Messages
+		{
+			get { return messages; }
+		}
+
+		private static void Answer()
+		{
+			Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+			if (dialog == null)
+				return;
+			if (dialog.GetType().Name == "MessageBoxForm")
+				Remember(dialog);
+			if (answers.Count == 0)
+			{
+				if (idleSince == DateTime.MaxValue)
+					idleSince = DateTime.Now;
+				else if ((DateTime.Now - idleSince).TotalSeconds > 3)
+				{
+					messages.Add("UNANSWERED " + dialog.Text);
+					dialog.DialogResult = DialogResult.Cancel;
+				}
+				return;
+			}
+			idleSince = DateTime.MaxValue;
+			timer.Stop();
+			try
+			{
+				answers.Dequeue()(dialog);
+			}
+			finally
+			{
+				timer.Start();
+			}
+		}
+
+		private static void Remember(Form box)
+		{
+			string text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box) as string;
+			if (messages.LastOrDefault() != text)
+				messages.Add(text);
+		}
+
+		public static IEnumerable<Control> All(Control parent)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				yield return c;
+				foreach (Control d in All(c))
+					yield return d;
+			}
+		}
+
+		// Presses the button whose text (without its '&') is given.
+		public static void Press(Form f, string text)
+		{
+			All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
+		}
+
+		public static Action<Form> Button(string text)
+		{
+			return f => Press(f, text);
+		}
+
+		// Types a path into an open or save file dialog and accepts it.
+		public static Action<Form> File(string path)
+		{
+			return f =>
+			{
+				ComboBox name = All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+				name.Text = path;
+				Press(f, f.Text.StartsWith("Save") ? "Save" : "Open");
+			};
+		}
+
+		public static Action<Form> Form(Action<Form> act)
+		{
+			return act;
+		}
+	}
+}
