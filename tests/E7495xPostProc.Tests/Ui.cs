@@ -14,17 +14,56 @@ namespace E7495xPostProc.Tests
 	{
 		private static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
 		private static readonly List<string> messages = new List<string>();
-		private static readonly Timer timer = new Timer { Interval = 40 };
+		private static readonly System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
+		private static Timer timer;
 		private static DateTime idleSince = DateTime.MaxValue;
 
 		static Ui()
 		{
-			timer.Tick += delegate { Answer(); };
+			System.Threading.Thread ui = new System.Threading.Thread(() =>
+			{
+				timer = new Timer { Interval = 40 };
+				timer.Tick += delegate { Answer(); };
+				foreach (Action a in work.GetConsumingEnumerable())
+					a();
+			});
+			ui.IsBackground = true;
+			ui.SetApartmentState(System.Threading.ApartmentState.STA);
+			ui.Start();
+		}
+
+		// Runs a test's body on the one thread that all the windows of the test run live on.
+		public static void Test(Action body)
+		{
+			Exception failure = null;
+			using (System.Threading.ManualResetEventSlim done = new System.Threading.ManualResetEventSlim())
+			{
+				work.Add(() =>
+				{
+					try
+					{
+						body();
+					}
+					catch (Exception e)
+					{
+						failure = e;
+					}
+					finally
+					{
+						foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+							f.Dispose();
+						done.Set();
+					}
+				});
+				done.Wait();
+			}
+			if (failure != null)
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
 		}
 
 		public static string DataFile(string name)
 		{
-			return Path.Combine(Path.GetDirectoryName(typeof(Ui).Assembly.Location), "Data", name);
+			return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", name);
 		}
 
 		public static E7495App Start()
@@ -124,8 +163,9 @@ namespace E7495xPostProc.Tests
 					idleSince = DateTime.Now;
 				else if ((DateTime.Now - idleSince).TotalSeconds > 3)
 				{
-					messages.Add("UNANSWERED " + dialog.Text);
+					messages.Add("UNANSWERED " + dialog.Text + " " + messages.LastOrDefault());
 					dialog.DialogResult = DialogResult.Cancel;
+					dialog.Close();
 				}
 				return;
 			}
@@ -134,6 +174,10 @@ namespace E7495xPostProc.Tests
 			try
 			{
 				answers.Dequeue()(dialog);
+			}
+			catch (Exception e)
+			{
+				messages.Add("UNANSWERED " + dialog.Text + ": " + e.Message);
 			}
 			finally
 			{

@@ -527,6 +527,7 @@ namespace Felix
 		{
 			System.Timers.Timer showTime = new System.Timers.Timer();
 			showTime.Interval = 1000;
+			showTime.SynchronizingObject = this;
 			showTime.Elapsed += new ElapsedEventHandler(this.showTimeDate);
 			showTime.Enabled = true;
 		}
