@@ -121,7 +121,7 @@ public partial class E7495App : System.Windows.Forms.Form{
 
 				if(this.data.XUnit!=null){//make sure data has xunit
 					this.xunit = this.data.XUnit.Trim();
-					if(this.data.TraceType.Equals("RL")){
+					if(this.data.TraceType.Equals("RL") && this.xunit.Equals("Hz")){
 						this.xunit="MHz";
 						for(int t=0;t<this.data.XData.Length;t++){
 							this.data.XData[t]=this.data.XData[t]*0.000001;

@@ -224,9 +224,39 @@ namespace E7495xPostProc.Tests
 			};
 		}
 
-		public static Action<Form> Form(Action<Form> act)
+		// The image that Mono's X11 clipboard offers to other programs (Mono cannot read an image back itself).
+		public static System.Drawing.Image ClipboardImage()
 		{
-			return act;
+			Type x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+			object data = x11.GetField("Clipboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+			return (System.Drawing.Image)data.GetType().GetField("image_source", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(data);
+		}
+
+		// Opens a trace file through File > Open File (and the answers to the dialogs before the file dialog).
+		public static void Open(E7495App app, string path, params Action<Form>[] first)
+		{
+			Menu(app, "menuOpenFile", first.Concat(new[] { File(path) }).ToArray());
+		}
+
+		// A copy of a test data file in a fresh folder, for jobs that write it.
+		public static string Copy(string name)
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "e7495-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			string path = Path.Combine(dir, name);
+			System.IO.File.Copy(DataFile(name), path);
+			return path;
+		}
+
+		public static T Find<T>(Form f, Func<T, bool> which) where T : Control
+		{
+			return All(f).OfType<T>().First(which);
+		}
+
+		public static void Commit(ComboBox box, int index)
+		{
+			box.SelectedIndex = index;
+			typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
 		}
 	}
 }

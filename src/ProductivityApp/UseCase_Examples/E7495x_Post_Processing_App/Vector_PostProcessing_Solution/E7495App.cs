@@ -266,7 +266,7 @@ namespace Felix
 						{
 							i = td.XUnit.Trim();
 							//////rl core cal x-axis fix from hz to mhz///////
-							if(data.TraceType.Equals("RL")) 
+							if(data.TraceType.Equals("RL") && i.Equals("Hz")) 
 							{
 								i="MHz";
 								//in Mhz ,devided by 1E6 
