@@ -80,6 +80,7 @@ namespace E7495xPostProc.Tests
 				Ui.Open(app, Ui.DataFile("rl.xls"));
 				AddMarker(app);
 				AddMarker(app);
+				AddMarker(app);
 				MarkerData[] markers = Ui.Get<MarkerData[]>(app, "markers");
 				Ui.Menu(app, "menuEditMark", Edit(app, f => Ui.Get<TextBox>(app, "tEMXpos").Text = "1900"));
 				Ui.Menu(app, "menuEditMark", Edit(app, f => Ui.Get<ComboBox>(app, "EMdeltamarkers").SelectedItem = "2"));
@@ -96,7 +97,10 @@ namespace E7495xPostProc.Tests
 				Assert.Equal(-1, markers[1].DeltaMark);
 				Assert.Equal("Mkr 2", Ui.Text(app, "lM1mark"));
 				Assert.False(Ui.Get<Label>(app, "lM1delt").Visible);
-				Assert.Single(Ui.Get<XYGraph>(app, "xyGraph1").Traces[0].Markers);
+				Assert.Equal(2, Ui.Get<XYGraph>(app, "xyGraph1").Traces[0].Markers.Count);
+				Ui.Menu(app, "menuEditMark", Edit(app, f => Ui.Get<ComboBox>(app, "EMdeltamarkers").SelectedItem = "3"));
+				Assert.Equal(1, markers[2].DeltaMark);
+				Assert.Equal("Δ Mkr 2", Ui.Text(app, "lM2delt"));
 			});
 		}
 

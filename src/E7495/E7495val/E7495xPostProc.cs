@@ -303,7 +303,7 @@ namespace Felix
 
                 // Set the new deltamarker reference
                 if (!((string)this.EMdeltamarkers.SelectedItem).Equals("None"))
-                    this.MarkArray[Integer.parseInt((string)this.EMdeltamarkers.SelectedItem) - 1].DeltaMark = this.MarkArray[OldMark].num;
+                    Array.Find(this.MarkArray, m => m.num == Integer.parseInt((string)this.EMdeltamarkers.SelectedItem) - 1).DeltaMark = this.MarkArray[OldMark].num;
                 // Passback data gathered and cached into MarkerData objects
                 // into actual markers displayed
                 for (int i = 0; i < this.MarkArray.Length; i++)
@@ -373,7 +373,7 @@ namespace Felix
 
 
                 if (!((string)this.EMdeltamarkers.SelectedItem).Equals("None"))
-                    this.MarkArray[Integer.parseInt((string)this.EMdeltamarkers.SelectedItem) - 1].DeltaMark = this.MarkArray[OldMark].num;
+                    Array.Find(this.MarkArray, m => m.num == Integer.parseInt((string)this.EMdeltamarkers.SelectedItem) - 1).DeltaMark = this.MarkArray[OldMark].num;
             }
 
             // Start new marker entry
