@@ -12,7 +12,7 @@ namespace Agilent.TMFramework.DataVisualization
 
 	public enum GridStyle { None, Dot, Grid, Auto }
 
-	public enum ShapeSize { Small, Medium, Large }
+	public enum ShapeSize { Large }
 
 	public enum ShapeStyle
 	{
