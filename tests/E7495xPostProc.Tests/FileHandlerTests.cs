@@ -1,4 +1,3 @@
-using System.IO;
 using Felix;
 using Xunit;
 
@@ -40,7 +39,7 @@ namespace E7495xPostProc.Tests
 			{
 				TraceData dtf = FileHandler.readFile(Ui.DataFile("dtf_ft.xls"));
 				dtf.Comment = "Written again";
-				string path = Path.Combine(Path.GetDirectoryName(Ui.Copy("bad.xls")), "again.xls");
+				string path = Ui.NewPath("again.xls");
 				Assert.Equal(0, FileHandler.writeFile(path, dtf));
 				TraceData back = FileHandler.readFile(path);
 				Assert.Equal(dtf.DataSize, back.DataSize);

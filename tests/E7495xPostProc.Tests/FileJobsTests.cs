@@ -1,4 +1,3 @@
-using System.IO;
 using System.Windows.Forms;
 using Agilent.TMFramework.DataVisualization;
 using Felix;
@@ -34,7 +33,7 @@ namespace E7495xPostProc.Tests
 		{
 			Ui.Test(() =>
 			{
-				string target = Path.Combine(Path.GetDirectoryName(Ui.Copy("bad.xls")), "copy.xls");
+				string target = Ui.NewPath("copy.xls");
 				E7495App app = Ui.Start();
 				Ui.Open(app, Ui.DataFile("rl.xls"));
 				Ui.Get<TextBox>(app, "tbComment").Text = "Saved as";

@@ -68,8 +68,6 @@ namespace E7495xPostProc.Tests
 
 		public static E7495App Start()
 		{
-			answers.Clear();
-			messages.Clear();
 			E7495App app = new E7495App();
 			app.Show();
 			Application.DoEvents();
@@ -79,11 +77,6 @@ namespace E7495xPostProc.Tests
 		public static T Get<T>(object o, string field)
 		{
 			return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-		}
-
-		public static void Set(object o, string field, object value)
-		{
-			o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
 		}
 
 		public static object Call(object o, string method, params object[] args)
@@ -232,18 +225,24 @@ namespace E7495xPostProc.Tests
 			return (System.Drawing.Image)data.GetType().GetField("image_source", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(data);
 		}
 
-		// Opens a trace file through File > Open File (and the answers to the dialogs before the file dialog).
-		public static void Open(E7495App app, string path, params Action<Form>[] first)
+		// Opens a trace file through File > Open File.
+		public static void Open(E7495App app, string path)
 		{
-			Menu(app, "menuOpenFile", first.Concat(new[] { File(path) }).ToArray());
+			Menu(app, "menuOpenFile", File(path));
 		}
 
-		// A copy of a test data file in a fresh folder, for jobs that write it.
-		public static string Copy(string name)
+		// A path for a new file in a fresh folder, for jobs that write files.
+		public static string NewPath(string name)
 		{
 			string dir = Path.Combine(Path.GetTempPath(), "e7495-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
-			string path = Path.Combine(dir, name);
+			return Path.Combine(dir, name);
+		}
+
+		// A copy of a test data file in a fresh folder.
+		public static string Copy(string name)
+		{
+			string path = NewPath(name);
 			System.IO.File.Copy(DataFile(name), path);
 			return path;
 		}
