@@ -136,7 +136,12 @@ namespace Agilent.TMFramework.DataVisualization
 		public int PointIndex
 		{
 			get { return pointIndex; }
-			set { pointIndex = owner == null || owner.x.Length == 0 ? value : Math.Max(0, Math.Min(value, owner.x.Length - 1)); }
+			set
+			{
+				pointIndex = owner == null || owner.x.Length == 0 ? value : Math.Max(0, Math.Min(value, owner.x.Length - 1));
+				if (owner != null)
+					owner.Redraw();
+			}
 		}
 
 		public double X
@@ -150,7 +155,8 @@ namespace Agilent.TMFramework.DataVisualization
 		}
 	}
 
-	// The markers of one trace: a marker put in belongs to that trace, one taken out belongs to none.
+	// The markers of one trace: a marker put in belongs to that trace, one taken out belongs to none;
+	// either way the graph that shows the trace redraws.
 	public class MarkerCollection : Collection<Marker>
 	{
 		private readonly Trace trace;
@@ -165,12 +171,14 @@ namespace Agilent.TMFramework.DataVisualization
 			item.owner = trace;
 			item.PointIndex = item.PointIndex;
 			base.InsertItem(index, item);
+			trace.Redraw();
 		}
 
 		protected override void RemoveItem(int index)
 		{
 			this[index].owner = null;
 			base.RemoveItem(index);
+			trace.Redraw();
 		}
 
 		protected override void ClearItems()
@@ -178,6 +186,7 @@ namespace Agilent.TMFramework.DataVisualization
 			foreach (Marker m in this)
 				m.owner = null;
 			base.ClearItems();
+			trace.Redraw();
 		}
 	}
 
@@ -189,10 +198,17 @@ namespace Agilent.TMFramework.DataVisualization
 		public bool Visible = true;
 		public string DisplayName = "";
 		public readonly MarkerCollection Markers;
+		internal XYGraph graph;
 
 		public Trace()
 		{
 			Markers = new MarkerCollection(this);
+		}
+
+		internal void Redraw()
+		{
+			if (graph != null)
+				graph.Invalidate();
 		}
 	}
 
@@ -219,8 +235,22 @@ namespace Agilent.TMFramework.DataVisualization
 		}
 	}
 
+	// The traces of one graph: each trace put in knows the graph that shows it.
 	public class TraceCollection : Collection<XYTrace>
 	{
+		private readonly XYGraph graph;
+
+		internal TraceCollection(XYGraph graph)
+		{
+			this.graph = graph;
+		}
+
+		protected override void InsertItem(int index, XYTrace item)
+		{
+			item.graph = graph;
+			base.InsertItem(index, item);
+		}
+
 		public void AddRange(XYTrace[] traces)
 		{
 			foreach (XYTrace t in traces)
@@ -238,7 +268,7 @@ namespace Agilent.TMFramework.DataVisualization
 		public GraphElement TraceLegend = new GraphElement();
 		public GraphElement PlotArea = new GraphElement();
 		public Caption Title = new Caption();
-		public TraceCollection Traces = new TraceCollection();
+		public TraceCollection Traces;
 		public Axis XAxis = new Axis();
 		public Axis YAxis = new Axis();
 		public int MarginLeft = 62;
@@ -246,6 +276,7 @@ namespace Agilent.TMFramework.DataVisualization
 
 		public XYGraph()
 		{
+			Traces = new TraceCollection(this);
 			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
 			OnSizeChanged(EventArgs.Empty);
 		}

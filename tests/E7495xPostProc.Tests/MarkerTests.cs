@@ -32,15 +32,19 @@ namespace E7495xPostProc.Tests
 				Assert.Equal("-18.70", Ui.Text(app, "lM1yval"));
 				Assert.Equal("dB", Ui.Text(app, "lM1yunit"));
 				XYGraph graph = Ui.Get<XYGraph>(app, "xyGraph1");
-				graph.Refresh();
 				Label label = Ui.Get<Label[]>(app, "marklab")[0];
 				Assert.True(label.Visible);
 				Assert.Equal("1", label.Text);
-				Bitmap plot = (Bitmap)graph.CreateImage();
+				// What the user sees: the screen once the window has handled its messages.
+				for (DateTime until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; )
+					Application.DoEvents();
+				Bitmap screen = new Bitmap(graph.Width, graph.Height);
+				using (Graphics g = Graphics.FromImage(screen))
+					g.CopyFromScreen(graph.PointToScreen(Point.Empty), Point.Empty, graph.Size);
 				bool shapeUnderLabel = false;
 				for (int dx = -2; dx <= 2; dx++)
 					for (int dy = -7; dy <= 7; dy++)
-						shapeUnderLabel |= plot.GetPixel(label.Left + 4 + dx, label.Top + 18 + dy).ToArgb() == Color.White.ToArgb();
+						shapeUnderLabel |= screen.GetPixel(label.Left + 4 + dx, label.Top + 18 + dy).ToArgb() == Color.White.ToArgb();
 				Assert.True(shapeUnderLabel);
 				Assert.True(Ui.Get<MenuItem>(app, "menuRemMark").Enabled);
 			});
