@@ -38,9 +38,7 @@ namespace E7495xPostProc.Tests
 				// What the user sees: the screen once the window has handled its messages.
 				for (DateTime until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; )
 					Application.DoEvents();
-				Bitmap screen = new Bitmap(graph.Width, graph.Height);
-				using (Graphics g = Graphics.FromImage(screen))
-					g.CopyFromScreen(graph.PointToScreen(Point.Empty), Point.Empty, graph.Size);
+				Bitmap screen = (Bitmap)new Agilent.Felix.Drawing.ScreenCapture().CaptureWindow(graph.Handle);
 				bool shapeUnderLabel = false;
 				for (int dx = -2; dx <= 2; dx++)
 					for (int dy = -7; dy <= 7; dy++)
