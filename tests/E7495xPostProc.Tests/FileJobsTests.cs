@@ -77,6 +77,23 @@ namespace E7495xPostProc.Tests
 		}
 
 		[Fact]
+		public void SaveAllKeepsATraceWithoutAFileUnsavedWhenItsSaveDialogIsCancelled()
+		{
+			Ui.Test(() =>
+			{
+				E7495App app = Ui.Start();
+				Ui.Open(app, Ui.DataFile("rl.xls"));
+				Ui.Get<TraceData>(app, "data").Path = null;
+				Ui.Get<TextBox>(app, "tbComment").Text = "Not saved yet";
+				Ui.Menu(app, "menuSaveAll", Ui.Button("Cancel"));
+				Assert.True(Ui.Get<bool>(app, "requiresSave"));
+				Assert.True(Ui.Get<MenuItem>(app, "menuSaveAll").Enabled && Ui.Get<MenuItem>(app, "menuSave").Enabled);
+				Ui.Menu(app, "menuClose", Ui.Button("No"));
+				Assert.Contains("Closing will cause changes to be lost", Ui.Messages[0]);
+			});
+		}
+
+		[Fact]
 		public void CloseWarnsAboutUnsavedChangesAndNoKeepsThePlot()
 		{
 			Ui.Test(() =>

@@ -145,6 +145,7 @@ namespace Felix
 		private void actionSaveAll(Object sender, EventArgs e)
 		{
 			statusBarPanel1.Text = "Saving...";
+			bool unsaved = false;
 			for (int SaveTabIndex = 0; SaveTabIndex < legTabs.TabCount; SaveTabIndex ++)
 			{
 				TraceData SaveData;
@@ -175,6 +176,7 @@ namespace Felix
 					if(SaveData.Path == null)
 					{                    
 						actionSaveAs(legTabs.TabPages[SaveTabIndex].Text, SaveData);
+						unsaved |= !SaveData.TComment.Equals(SaveData.Comment);
 					}
 					else
 					{
@@ -253,11 +255,11 @@ namespace Felix
 				}
 			}
 
-			requiresSave = false;
-			menuSave.Enabled = false;
-			menuSaveAll.Enabled = false;
-			tbSave.Enabled = false;
-			tbSaveAll.Enabled = false;
+			requiresSave = unsaved;
+			menuSave.Enabled = unsaved;
+			menuSaveAll.Enabled = unsaved;
+			tbSave.Enabled = unsaved;
+			tbSaveAll.Enabled = unsaved;
 
 			//display the trace type in the status bar.
 			if(data.TraceType.Equals("DTF"))
