@@ -35,6 +35,10 @@ namespace E7495xPostProc.Tests
 				Assert.Contains("maximum value(s) is/are less than the minimum", Ui.Messages[0]);
 				Assert.Equal(1850d, graph.XAxis.MinValue);
 				Assert.Equal(1950d, graph.XAxis.MaxValue);
+				Ui.Menu(app, "menuAdjZoom", Ranges("", "1950", "-30", "0"), Ui.Button("OK"));
+				Assert.Contains("The values entered are incorrect", Ui.Messages[0]);
+				Assert.Equal(1850d, graph.XAxis.MinValue);
+				Assert.Equal(1950d, graph.XAxis.MaxValue);
 			});
 		}
 

@@ -185,12 +185,10 @@ namespace Felix
 		
 			if(f.ShowDialog().Equals(DialogResult.OK))
 			{
-				double xMa = System.Convert.ToDouble(xMax.Text);
-				double xMi = System.Convert.ToDouble(xMin.Text);
-				double yMa = System.Convert.ToDouble(yMax.Text);
-				double yMi = System.Convert.ToDouble(yMin.Text);
+				double xMa, xMi, yMa, yMi;
 
-				if(xMa>= xMi && yMa >=yMi)
+				if(double.TryParse(xMax.Text, out xMa) && double.TryParse(xMin.Text, out xMi) && double.TryParse(yMax.Text, out yMa) && double.TryParse(yMin.Text, out yMi)
+					&& xMa>= xMi && yMa >=yMi)
 				{
 				xyGraph1.XAxis.MinValue = xMi;
 				xyGraph1.XAxis.MaxValue = xMa;
