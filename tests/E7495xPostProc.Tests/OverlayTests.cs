@@ -31,6 +31,31 @@ namespace E7495xPostProc.Tests
 		}
 
 		[Fact]
+		public void FilesNumbersAreReadWithTheirDotInACommaLocale()
+		{
+			Ui.Test(() =>
+			{
+				System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+				System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+				try
+				{
+					E7495App app = Ui.Start();
+					Ui.Open(app, Ui.DataFile("dtf_m.xls"));
+					Assert.Equal(32.81f, Ui.Get<TraceData>(app, "data").dtf_marker.DistanceFt[0]);
+					Ui.Menu(app, "menuAddOver", Ui.File(Ui.DataFile("dtf_ft.xls")));
+					TraceData overlay = Ui.Get<TraceData>(app, "Overlay1");
+					Assert.Equal(-30d, overlay.YData[0]);
+					Assert.Equal("38.86 m", overlay.dtfsetup_data.StopDistance);
+					Assert.Equal(51d, Ui.Get<XYGraph>(app, "xyGraph1").XAxis.MaxValue);
+				}
+				finally
+				{
+					System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+				}
+			});
+		}
+
+		[Fact]
 		public void OverlayOfOtherTypeAndFifthOverlayAreRefused()
 		{
 			Ui.Test(() =>

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using Agilent.Felix.Drawing;
@@ -318,11 +319,11 @@ namespace Felix
 							if(td.dtfsetup_data != null)
 							{
 								int ind = td.dtfsetup_data.StartDistance.IndexOf(' ');
-								td.dtfsetup_data.StartDistance = Convert.ToString(System.Math.Round((Convert.ToDouble((td.dtfsetup_data.StartDistance.Substring(0,ind))))*conv,2)) + " " + xunit;
+								td.dtfsetup_data.StartDistance = Convert.ToString(System.Math.Round((Convert.ToDouble((td.dtfsetup_data.StartDistance.Substring(0,ind)), CultureInfo.InvariantCulture))*conv,2), CultureInfo.InvariantCulture) + " " + xunit;
 								ind = td.dtfsetup_data.StopDistance.IndexOf(' ');
-								td.dtfsetup_data.StopDistance = Convert.ToString(System.Math.Round((Convert.ToDouble((td.dtfsetup_data.StopDistance.Substring(0,ind))))*conv,2)) + " " + xunit;													
+								td.dtfsetup_data.StopDistance = Convert.ToString(System.Math.Round((Convert.ToDouble((td.dtfsetup_data.StopDistance.Substring(0,ind)), CultureInfo.InvariantCulture))*conv,2), CultureInfo.InvariantCulture) + " " + xunit;													
 								ind = td.dtfsetup_data.CableAtten.IndexOf(' ');
-								td.dtfsetup_data.CableAtten = Convert.ToString(System.Math.Round((Convert.ToDouble((td.dtfsetup_data.CableAtten.Substring(0,ind))))/conv,2)) + " dB/100" + xunit;
+								td.dtfsetup_data.CableAtten = Convert.ToString(System.Math.Round((Convert.ToDouble((td.dtfsetup_data.CableAtten.Substring(0,ind)), CultureInfo.InvariantCulture))/conv,2), CultureInfo.InvariantCulture) + " dB/100" + xunit;
 
 							}
 
@@ -349,17 +350,17 @@ namespace Felix
 							{
 
 								int ind = td.dtfsetup_data.StartDistance.Trim().IndexOf(' ');
-								start = System.Convert.ToDouble(td.dtfsetup_data.StartDistance.Trim().Substring(0,ind));
+								start = System.Convert.ToDouble(td.dtfsetup_data.StartDistance.Trim().Substring(0,ind), CultureInfo.InvariantCulture);
 								ind = td.dtfsetup_data.StopDistance.Trim().IndexOf(' ');
-								stop = System.Convert.ToDouble(td.dtfsetup_data.StopDistance.Trim().Substring(0,ind));
+								stop = System.Convert.ToDouble(td.dtfsetup_data.StopDistance.Trim().Substring(0,ind), CultureInfo.InvariantCulture);
 							}
 							else if(td.rlsetup_data != null)
 							{
 
 								int ind = td.rlsetup_data.StartFreq.Trim().IndexOf(' ');
-								start = System.Convert.ToDouble(td.rlsetup_data.StartFreq.Trim().Substring(0,ind));
+								start = System.Convert.ToDouble(td.rlsetup_data.StartFreq.Trim().Substring(0,ind), CultureInfo.InvariantCulture);
 								ind = td.rlsetup_data.StopFreq.Trim().IndexOf(' ');
-								stop = System.Convert.ToDouble(td.rlsetup_data.StopFreq.Trim().Substring(0,ind));
+								stop = System.Convert.ToDouble(td.rlsetup_data.StopFreq.Trim().Substring(0,ind), CultureInfo.InvariantCulture);
 							}
 						}
 

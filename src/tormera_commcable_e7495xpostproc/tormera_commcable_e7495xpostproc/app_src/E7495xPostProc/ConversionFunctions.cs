@@ -13,7 +13,7 @@ namespace Felix
 			float res = float.NaN;
 			if (!System.Object.Equals(temp, null) && !System.Object.Equals(temp, s_noData))
 			{
-				res = (float) System.Convert.ToDouble(temp);
+				res = (float) System.Convert.ToDouble(temp, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return res;
 		}
