@@ -111,7 +111,7 @@ namespace Felix
 			}
 			else if (shape.Equals(ShapeStyle.Hexagon))
 			{
-				points = new Point[5]; points[0] = new Point(x - size, y - size); points[1] = new Point(x + size, y - size); points[2] = new Point(x + size, y); points[3] = new Point(x, y + size); points[4] = new Point(x - size, y);
+				points = new Point[6]; points[0] = new Point(x - size / 2, y - size); points[1] = new Point(x + size / 2, y - size); points[2] = new Point(x + size, y); points[3] = new Point(x + size / 2, y + size); points[4] = new Point(x - size / 2, y + size); points[5] = new Point(x - size, y);
 				g.DrawPolygon(p, points);
 			}
 			else if (shape.Equals(ShapeStyle.Pentagon))
