@@ -1,6 +1,5 @@
 using java.lang;
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using Agilent.TMFramework.DataVisualization;
@@ -8,11 +7,6 @@ using Agilent.TMFramework.DataVisualization;
 
 namespace Felix
 {
-    using System.Drawing;
-    using System.Windows.Forms;
-    using Agilent.TMFramework.DataVisualization;
-    using System.Runtime;
-
     public partial class E7495App : System.Windows.Forms.Form
     {
         private void EditMarker(int markernum)
@@ -166,7 +160,7 @@ namespace Felix
             // 
             // lTrace
             // 
-            lTrace.Text = "On Trace".ToString();
+            lTrace.Text = "On Trace";
             lTrace.Location = new System.Drawing.Point(60, 150);
             lTrace.Size = new System.Drawing.Size(60, 20);
             lTrace.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -177,7 +171,7 @@ namespace Felix
             TraceList.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             TraceList.Enabled = false;
             TraceList.Location = new System.Drawing.Point(120, 150);
-            TraceList.Name = "ShapeList";
+            TraceList.Name = "TraceList";
             TraceList.Size = new System.Drawing.Size(150, 21);
             TraceList.TabIndex = 7;
             TraceList.Visible = true;
@@ -248,7 +242,7 @@ namespace Felix
                 index++;
 
                 // Update Marker list
-                this.Markerlist.Items.Add((object)MarkArray[counter]);
+                this.Markerlist.Items.Add(MarkArray[counter]);
             }
 
 
@@ -258,19 +252,19 @@ namespace Felix
                 this.ColorList.Items.Add(AllColList[i]);
             }
 
-            this.ShapeList.Items.Add((object)Agilent.TMFramework.DataVisualization.ShapeStyle.Circle);
-            this.ShapeList.Items.Add((object)Agilent.TMFramework.DataVisualization.ShapeStyle.Cross);
-            this.ShapeList.Items.Add((object)Agilent.TMFramework.DataVisualization.ShapeStyle.Diamond);
-            this.ShapeList.Items.Add((object)Agilent.TMFramework.DataVisualization.ShapeStyle.Dot);
-            this.ShapeList.Items.Add((object)Agilent.TMFramework.DataVisualization.ShapeStyle.DoubleBox);
-            this.ShapeList.Items.Add((object)Agilent.TMFramework.DataVisualization.ShapeStyle.DoubleTriangleDown);
-            this.ShapeList.Items.Add((object)Agilent.TMFramework.DataVisualization.ShapeStyle.DoubleTriangleUp);
-            this.ShapeList.Items.Add((object)Agilent.TMFramework.DataVisualization.ShapeStyle.EmptyBox);
-            this.ShapeList.Items.Add((object)Agilent.TMFramework.DataVisualization.ShapeStyle.EmptyCircle);
-            this.ShapeList.Items.Add((object)Agilent.TMFramework.DataVisualization.ShapeStyle.EmptyDiamond);
-            this.ShapeList.Items.Add((object)Agilent.TMFramework.DataVisualization.ShapeStyle.EmptyTriangleDown);
-            this.ShapeList.Items.Add((object)Agilent.TMFramework.DataVisualization.ShapeStyle.EmptyTriangleUp);
-            this.ShapeList.Items.Add((object)Agilent.TMFramework.DataVisualization.ShapeStyle.Triangle);
+            this.ShapeList.Items.Add(Agilent.TMFramework.DataVisualization.ShapeStyle.Circle);
+            this.ShapeList.Items.Add(Agilent.TMFramework.DataVisualization.ShapeStyle.Cross);
+            this.ShapeList.Items.Add(Agilent.TMFramework.DataVisualization.ShapeStyle.Diamond);
+            this.ShapeList.Items.Add(Agilent.TMFramework.DataVisualization.ShapeStyle.Dot);
+            this.ShapeList.Items.Add(Agilent.TMFramework.DataVisualization.ShapeStyle.DoubleBox);
+            this.ShapeList.Items.Add(Agilent.TMFramework.DataVisualization.ShapeStyle.DoubleTriangleDown);
+            this.ShapeList.Items.Add(Agilent.TMFramework.DataVisualization.ShapeStyle.DoubleTriangleUp);
+            this.ShapeList.Items.Add(Agilent.TMFramework.DataVisualization.ShapeStyle.EmptyBox);
+            this.ShapeList.Items.Add(Agilent.TMFramework.DataVisualization.ShapeStyle.EmptyCircle);
+            this.ShapeList.Items.Add(Agilent.TMFramework.DataVisualization.ShapeStyle.EmptyDiamond);
+            this.ShapeList.Items.Add(Agilent.TMFramework.DataVisualization.ShapeStyle.EmptyTriangleDown);
+            this.ShapeList.Items.Add(Agilent.TMFramework.DataVisualization.ShapeStyle.EmptyTriangleUp);
+            this.ShapeList.Items.Add(Agilent.TMFramework.DataVisualization.ShapeStyle.Triangle);
 
             for (int i = 0; i < this.xyGraph1.Traces.Count; i++)
                 this.TraceList.Items.Add(this.xyGraph1.Traces[i]);
@@ -310,7 +304,7 @@ namespace Felix
                 {
 
                     // find associated markers
-                    int num = this.MarkArray[i].num; // To simplesen code
+                    int num = this.MarkArray[i].num; // To simplify the code
 
                     // Assign Data Back to the old markers
                     this.markers[num].Color = this.MarkArray[i].Color;
@@ -327,12 +321,12 @@ namespace Felix
                     this.MarkArray[i].Trace.Markers.Insert(0, this.markers[num].Mark);
                     this.markers[num].Trace = this.MarkArray[i].Trace;
                     this.markers[num].Mark.PointIndex = 0;
-                    double Check = this.markers[num].Mark.X - 1;
+                    double lastX = this.markers[num].Mark.X - 1;
 
                     // Find marker position
-                    while ((this.markers[num].Mark.X < this.MarkArray[i].XPos) && (Check != this.markers[num].Mark.X))
+                    while ((this.markers[num].Mark.X < this.MarkArray[i].XPos) && (lastX != this.markers[num].Mark.X))
                     {
-                        Check = this.markers[num].Mark.X;
+                        lastX = this.markers[num].Mark.X;
                         this.markers[num].Mark.PointIndex++;
                     }
                     this.markers[num].XPos = this.markers[num].Mark.X;
@@ -385,8 +379,8 @@ namespace Felix
             this.cbHorCur.Checked = this.MarkArray[index].HCur;
             this.cbVerCur.Checked = this.MarkArray[index].VCur;
             this.EMdeltamarkers.Items.Clear();
-            this.EMdeltamarkers.Items.Add((object)"None");
-            bool test = false;
+            this.EMdeltamarkers.Items.Add("None");
+            bool deltaSelected = false;
             for (int i = 0; i < this.MarkArray.Length; i++)
             {
                 // Make sure deltamarker doesn't point to itself
@@ -394,10 +388,10 @@ namespace Felix
                 if (this.MarkArray[i].DeltaMark == this.MarkArray[index].num)
                 {
                     this.EMdeltamarkers.SelectedItem = Integer.toString(this.MarkArray[i].num + 1);
-                    test = true;
+                    deltaSelected = true;
                 }
             }
-            if (test == false) this.EMdeltamarkers.SelectedItem = (object)"None";
+            if (deltaSelected == false) this.EMdeltamarkers.SelectedItem = "None";
             this.lEMxunit.Text = this.MarkArray[index].XUnit;
 
             // Enable controls

@@ -10,7 +10,7 @@ namespace Felix{
     public partial class E7495App : System.Windows.Forms.Form{
         // Add new Marker
         private void actionAddMarker(System.Object sender, System.EventArgs e){
-            if (this.countMarker<6){
+            if (this.countMarker<MaxMarker){
                 System.Windows.Forms.Form f=new System.Windows.Forms.Form(); 
                 System.Windows.Forms.ComboBox comboTr=new ComboBox();
                 comboTr.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -47,7 +47,7 @@ namespace Felix{
                 f.Text="Select trace for new marker";
                 int k=-1;
                 int i=0;
-                // fill popu=up with available traces
+                // fill pop-up with available traces
 
                 for(i=0;i<xyGraph1.Traces.Count;i++){
                     comboTr.Items.Add(xyGraph1.Traces[i]);
@@ -86,37 +86,37 @@ namespace Felix{
                     }
                 }
                 // test whether active tabpage shows actual data
-                bool mBool=false;
+                bool tabHasData=false;
                 switch(legTabs.SelectedIndex){
                     case 0:
                         if(data.XData!=null){
-                            mBool=true;
+                            tabHasData=true;
                         }
                         break;
                     case 1:
                         if(Overlay1.XData!=null){
-                            mBool=true;
+                            tabHasData=true;
                         }
                         break;
                     case 2:
                         if(Overlay2.XData!=null){
-                            mBool=true;
+                            tabHasData=true;
                         }
                         break;
                     case 3:
                         if(Overlay3.XData!=null){
-                            mBool=true;
+                            tabHasData=true;
                         }
                         break;
                     case 4:
                         if(Overlay4.XData!=null){
-                            mBool=true;
+                            tabHasData=true;
                         }
                         break;
                        }
                 // select trace in popup
                 comboTr.SelectedIndex=0;
-                if(mBool==true){
+                if(tabHasData==true){
                     comboTr.SelectedItem=this.xyGraph1.Traces[k];
                 }
                 
@@ -156,7 +156,7 @@ namespace Felix{
 
                         //store reference to trace and marker
                         markers[index].Trace=xyGraph1.Traces[put2Index];
-                        actionDrawMarker(System.Drawing.Graphics.FromImage(markers[index].Img),40,15,((Trace)markers[index].Trace).Line.Color,markers[index].Style,markers[index].Color);
+                        actionDrawMarker(System.Drawing.Graphics.FromImage(markers[index].Img),40,15,markers[index].Trace.Line.Color,markers[index].Style,markers[index].Color);
                         markers[index].Mark=xyGraph1.Traces[put2Index].Markers[0];
                         for(int index2=0;index2<=put2Index;index2++){
                             switch(index2){
@@ -227,7 +227,7 @@ namespace Felix{
                         this.menuEditMark.Enabled=true;
                         this.tbRemMark.Enabled=true;
                         this.tbEdMark.Enabled=true;
-                        if(countMarker==6){
+                        if(countMarker==MaxMarker){
                             this.menuAddMark.Enabled=false;
                             this.tbAddMark.Enabled=false;
                         }
@@ -298,7 +298,7 @@ namespace Felix{
                         for(int i=0;i<xyGraph1.Traces.Count;i++){
                             XYTrace k=xyGraph1.Traces[i];
                             for (int j=0;j<k.Markers.Count;j++){
-                                if ((object)put2Rem.Mark==(object)k.Markers[j]){
+                                if (put2Rem.Mark==k.Markers[j]){
                                     this.xyGraph1.SuspendLayout();
                                     this.panMarkInfo.SuspendLayout();
                                     //check for delta markers
