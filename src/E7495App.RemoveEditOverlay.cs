@@ -90,9 +90,7 @@ if(f.ShowDialog().Equals(DialogResult.OK))
         }
         }
     
-        Trace Tr = (Trace) xyGraph1.Traces[p];
-        Agilent.TMFramework.DataVisualization.MarkerCollection markCol;
-        markCol = Tr.Markers;
+        MarkerCollection markCol = xyGraph1.Traces[p].Markers;
 
         for (int r1 = 0; r1 < markCol.Count; r1++) {
             for (int r2 = 0; r2 < MaxMarker; r2++) {
@@ -129,16 +127,16 @@ if(f.ShowDialog().Equals(DialogResult.OK))
        legTabs.TabPages.RemoveAt(trno);
        countOverlay--;
 
-       bool noTrace = false;
+       bool anyTrace = false;
        for (int b = 0; b <= countOverlay; b++) {
            switch(b) {
-               case 0 : noTrace = noTrace || ((data.XData == null) ? false : true); break;
-               case 1 : noTrace = noTrace || ((Overlay1.XData == null) ? false : true); break;
-               case 2 : noTrace = noTrace || ((Overlay2.XData == null) ? false : true); break;
-               case 3 : noTrace = noTrace || ((Overlay3.XData == null) ? false : true); break;
+               case 0 : anyTrace = anyTrace || data.XData != null; break;
+               case 1 : anyTrace = anyTrace || Overlay1.XData != null; break;
+               case 2 : anyTrace = anyTrace || Overlay2.XData != null; break;
+               case 3 : anyTrace = anyTrace || Overlay3.XData != null; break;
            }
        }
-       if (noTrace == false) {
+       if (anyTrace == false) {
            menuMarker.Enabled = false;
            tbAddMark.Enabled = false;
            tbRemMark.Enabled = false;
@@ -327,30 +325,30 @@ if(f.ShowDialog().Equals(DialogResult.OK))
     
     switch(i) {
         case 0 : if (Overlay1.XData != null) {
-                    OverlayList[curTrace].col = ((Trace)xyGraph1.Traces[ind]).Line.Color;
-                    OverlayList[curTrace].style = ((Trace)xyGraph1.Traces[ind]).Line.DashStyle;
-                    OverlayList[curTrace].thickness = ((Trace)xyGraph1.Traces[ind]).Line.Thickness;
+                    OverlayList[curTrace].col = xyGraph1.Traces[ind].Line.Color;
+                    OverlayList[curTrace].style = xyGraph1.Traces[ind].Line.DashStyle;
+                    OverlayList[curTrace].thickness = xyGraph1.Traces[ind].Line.Thickness;
                     OverlayList[curTrace].tabnum = 1;
                     curTrace++; ind++;}
                     break;
         case 1 : if (Overlay2.XData != null) {
-                    OverlayList[curTrace].col = ((Trace)xyGraph1.Traces[ind]).Line.Color;
-                    OverlayList[curTrace].style = ((Trace)xyGraph1.Traces[ind]).Line.DashStyle;
-                    OverlayList[curTrace].thickness = ((Trace)xyGraph1.Traces[ind]).Line.Thickness;
+                    OverlayList[curTrace].col = xyGraph1.Traces[ind].Line.Color;
+                    OverlayList[curTrace].style = xyGraph1.Traces[ind].Line.DashStyle;
+                    OverlayList[curTrace].thickness = xyGraph1.Traces[ind].Line.Thickness;
                     OverlayList[curTrace].tabnum = 2;
                     curTrace++; ind++;}
                     break;
         case 2 : if (Overlay3.XData != null) {
-                    OverlayList[curTrace].col = ((Trace)xyGraph1.Traces[ind]).Line.Color;
-                    OverlayList[curTrace].style = ((Trace)xyGraph1.Traces[ind]).Line.DashStyle;
-                    OverlayList[curTrace].thickness = ((Trace)xyGraph1.Traces[ind]).Line.Thickness;
+                    OverlayList[curTrace].col = xyGraph1.Traces[ind].Line.Color;
+                    OverlayList[curTrace].style = xyGraph1.Traces[ind].Line.DashStyle;
+                    OverlayList[curTrace].thickness = xyGraph1.Traces[ind].Line.Thickness;
                     OverlayList[curTrace].tabnum = 3;
                     curTrace++; ind++;}
                     break;
         case 3 : if (Overlay4.XData != null) {
-                    OverlayList[curTrace].col = ((Trace)xyGraph1.Traces[ind]).Line.Color;
-                    OverlayList[curTrace].style = ((Trace)xyGraph1.Traces[ind]).Line.DashStyle;
-                    OverlayList[curTrace].thickness = ((Trace)xyGraph1.Traces[ind]).Line.Thickness;
+                    OverlayList[curTrace].col = xyGraph1.Traces[ind].Line.Color;
+                    OverlayList[curTrace].style = xyGraph1.Traces[ind].Line.DashStyle;
+                    OverlayList[curTrace].thickness = xyGraph1.Traces[ind].Line.Thickness;
                     OverlayList[curTrace].tabnum = 4;
                     curTrace++; ind++;}
                     break;
@@ -388,11 +386,11 @@ if(f.ShowDialog().Equals(DialogResult.OK))
     
     for(int i=0;i<TraceList.Items.Count;i++){  
                
-        Line newLine = ((Trace)xyGraph1.Traces[i+ind]).Line;
+        Line newLine = xyGraph1.Traces[i+ind].Line;
         newLine.Color = OverlayList[i].col;
         TraceCols[OverlayList[i].tabnum] = Color.FromKnownColor(OverlayList[i].col.ToKnownColor());
         newLine.DashStyle = OverlayList[i].style;
-        newLine.Thickness = (float) OverlayList[i].thickness;
+        newLine.Thickness = OverlayList[i].thickness;
    
     }
 
@@ -401,7 +399,7 @@ if(f.ShowDialog().Equals(DialogResult.OK))
             markers[r].Img.Dispose();
             markers[r].Img = new Bitmap(40, 15);
             actionDrawMarker(Graphics.FromImage(markers[r].Img), 40, 15, 
-                ((Trace)markers[r].Trace).Line.Color, markers[r].Style, markers[r].Color);
+                markers[r].Trace.Line.Color, markers[r].Style, markers[r].Color);
         }
     }
     actionRefreshMarkerInfo();
