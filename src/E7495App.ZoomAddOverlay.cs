@@ -206,7 +206,6 @@ namespace Felix
 
 		void actionAddOver(Object sender, System.EventArgs e)
 		{
-			E7495App MainApp = this;
 			if(countOverlay >= MaxOver)
 			{
 				MessageBox.Show("The maximum number of overlays has been reached.\nPlease remove an overlay before trying to add another overlay.","Error",MessageBoxButtons.OK,MessageBoxIcon.Warning);
@@ -259,15 +258,15 @@ namespace Felix
 						
 						td.TComment = td.Comment;
 						
-						String i = null;
+						String unit = null;
 
 						if(td.XUnit != null)
 						{
-							i = td.XUnit.Trim();
+							unit = td.XUnit.Trim();
 							//////rl core cal x-axis fix from hz to mhz///////
-							if(data.TraceType.Equals("RL") && i.Equals("Hz")) 
+							if(data.TraceType.Equals("RL") && unit.Equals("Hz")) 
 							{
-								i="MHz";
+								unit="MHz";
 								//in Mhz ,devided by 1E6 
 								for(int z=0; z<td.XData.Length; z++)
 								{
@@ -280,11 +279,11 @@ namespace Felix
 						else if(td.dtfsetup_data != null)
 						{
 							int ind = td.dtfsetup_data.StartDistance.Trim().IndexOf(' ');
-							i = td.dtfsetup_data.StartDistance.Trim().Substring(ind + 1);
+							unit = td.dtfsetup_data.StartDistance.Trim().Substring(ind + 1);
 						}
 						else if (td.TraceType.Equals("RL")) 
 						{
-							i="MHz";
+							unit="MHz";
 							// devided 1E6
 							for(int z=0; z<td.XData.Length; z++)
 							{
@@ -293,9 +292,9 @@ namespace Felix
 						}
 				
 					
-						if(i!=null)
+						if(unit!=null)
 						{
-							td.XUnit = i;
+							td.XUnit = unit;
 						}
 						else
 						{
@@ -303,7 +302,7 @@ namespace Felix
 						}
 
 	
-						if((xunit!=null) && data.TraceType.Equals("DTF") && xunit.CompareTo(i)!=0) // Added the check if xunit == null then don't convert anything.
+						if((xunit!=null) && data.TraceType.Equals("DTF") && xunit.CompareTo(unit)!=0) // Added the check if xunit == null then don't convert anything.
 						{
 							double conv = 1;
 							if(xunit.Equals("ft"))
@@ -337,7 +336,7 @@ namespace Felix
 						}
 								else if(xunit==null)
 								{
-									xunit = i;
+									xunit = unit;
 									if(data.TraceType.Trim().Equals("DTF") && xunit != null) // Added the extra DTF constraint
 									{
 										xyGraph1.XAxis.Caption.Text = "Distance (" + xunit + ")";
@@ -423,7 +422,7 @@ namespace Felix
 					legTabs.TabPages.Add(p);
 					legTabs.SelectedTab = p;
 
-							MainApp.loadAddInfo(td);
+							loadAddInfo(td);
 	
 					this.legTabs.ResumeLayout();
 	
