@@ -35,7 +35,7 @@ namespace Felix
 				int i = path.LastIndexOf('\\');
 				SData.FileName = path.Substring(i+1);
 				SData.Path = path;
-				SData.Comment = (String)SData.TComment.Clone();
+				SData.Comment = SData.TComment;
 				if (SData.XUnit != null && SData.XUnit != xunit && SData.TraceType == "DTF")
 				{
 					double prop = 1;
@@ -180,7 +180,7 @@ namespace Felix
 					}
 					else
 					{
-						SaveData.Comment = (String)SaveData.TComment.Clone();
+						SaveData.Comment = SaveData.TComment;
 						if (SaveData.XUnit != null && SaveData.XUnit != xunit && SaveData.TraceType == "DTF")
 						{
 							double prop = 1;
@@ -301,11 +301,9 @@ namespace Felix
 			if(!menuMarkerInfo.Checked) 
 				actionToggleMI(sender, e);
 			
-			Trace t;
 			for (int i = 0; i < xyGraph1.Traces.Count; i++)
 			{
-				t = (Trace)xyGraph1.Traces[i];
-				t.Markers.Clear();
+				xyGraph1.Traces[i].Markers.Clear();
 			}
 			xyGraph1.Traces.Clear();
 			ColList.Clear();

@@ -3,7 +3,6 @@ using System.Drawing ;
 using System.ComponentModel ;
 using System.Windows.Forms ;
 using Agilent.TMFramework.DataVisualization ;
-using Felix ;
 namespace Felix{
 /// <summary>
 /// Summary description for E7495App.
@@ -211,7 +210,7 @@ public partial class E7495App : System.Windows.Forms.Form{
 					this.menuAddMark.Enabled = true;
 					this.tbAddMark.Enabled = true;
 
-					this.xyGraph1.AutoScaleXY((Trace)this.xyGraph1.Traces[0]);
+					this.xyGraph1.AutoScaleXY(this.xyGraph1.Traces[0]);
 
 					if((this.data.TraceType.Equals("RL") && this.data.rlsetup_data==null)||(this.data.TraceType.Equals("DTF") && this.data.dtfsetup_data==null)){
 						this.start = this.xyGraph1.XAxis.MinValue;
