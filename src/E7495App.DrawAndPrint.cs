@@ -23,9 +23,9 @@ namespace Felix
 			{
 				if (markers[i] != null)
 				{
-					x = (int) (((double) markers[i].XPos - ((Axis) xyGraph1.XAxis).MinValue) * (xyGraph1.PlotArea.Size.Width - 2f * xyGraph1.Graticule.Thickness - 1f) / (double) (((Axis) xyGraph1.XAxis).MaxValue - ((Axis) xyGraph1.XAxis).MinValue));
-					y = (int) (((double) (((Axis) xyGraph1.YAxis).MaxValue - markers[i].YPos) * (xyGraph1.PlotArea.Size.Height - 2f * xyGraph1.Graticule.Thickness - 1f) / (double) (((Axis) xyGraph1.YAxis).MaxValue - ((Axis) xyGraph1.YAxis).MinValue)));
-					if (markers[i].XPos >= ((Axis) xyGraph1.XAxis).MinValue && markers[i].XPos <= ((Axis) xyGraph1.XAxis).MaxValue && markers[i].YPos >= ((Axis) xyGraph1.YAxis).MinValue && markers[i].YPos <= ((Axis) xyGraph1.YAxis).MaxValue)
+					x = (int) ((markers[i].XPos - xyGraph1.XAxis.MinValue) * (xyGraph1.PlotArea.Size.Width - 2f * xyGraph1.Graticule.Thickness - 1f) / (xyGraph1.XAxis.MaxValue - xyGraph1.XAxis.MinValue));
+					y = (int) ((xyGraph1.YAxis.MaxValue - markers[i].YPos) * (xyGraph1.PlotArea.Size.Height - 2f * xyGraph1.Graticule.Thickness - 1f) / (xyGraph1.YAxis.MaxValue - xyGraph1.YAxis.MinValue));
+					if (markers[i].XPos >= xyGraph1.XAxis.MinValue && markers[i].XPos <= xyGraph1.XAxis.MaxValue && markers[i].YPos >= xyGraph1.YAxis.MinValue && markers[i].YPos <= xyGraph1.YAxis.MaxValue)
 					{
 						if (markers[i].DeltaMark == -1)
 						{
@@ -159,7 +159,6 @@ namespace Felix
 				g.DrawLine(p, new Point(x, y - size), new Point(x + size, y + size));
 				g.DrawLine(p, new Point(x - size, y + size), new Point(x + size, y - size / 2 + 1));
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -207,7 +206,7 @@ namespace Felix
 		private void printGraph(System.Object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
 			System.Drawing.Graphics g = e.Graphics;
-			Image image = ((System.Drawing.Image) xyGraph1.CreateImage());
+			Image image = xyGraph1.CreateImage();
 			double imageRatio = (double) image.Height / (double) image.Width;
 			g.DrawImage(image, new Rectangle(e.PageBounds.X, e.PageBounds.Y, e.MarginBounds.Width, (int) (e.MarginBounds.Width * imageRatio)));
 		}
