@@ -2,15 +2,8 @@ namespace Felix
 {
     #region Using Directives
 
-    using global::System;
-    using global::System.Collections.Generic;
-    using global::System.ComponentModel;
-    using global::System.Drawing;
-    using global::System.Runtime.InteropServices;
-    using global::System.Text;
-    using global::System.Windows.Forms;
-
-    using global::Agilent.Felix.Drawing;
+    using System;
+    using System.Windows.Forms;
 
     #endregion
 
@@ -30,7 +23,7 @@ namespace Felix
                 {
                 
                     lM1mark.Text = "Mkr " + System.Convert.ToString(setMarker+1);
-                    lM1mark.Image = (markers[setMarker].Img);
+                    lM1mark.Image = markers[setMarker].Img;
                     lM1mark.Visible = true;
 
                     if (markers[setMarker].DeltaMark == -1)
@@ -119,7 +112,7 @@ namespace Felix
                 if ( (countMarker >= 2)&&(setMarker<MaxMarker) )
                 {
                     lM2mark.Text = "Mkr " + System.Convert.ToString(setMarker+1);
-                    lM2mark.Image = (markers[setMarker].Img);
+                    lM2mark.Image = markers[setMarker].Img;
                     lM2mark.Visible = true;
 
                     if (markers[setMarker].DeltaMark == -1)
@@ -208,7 +201,7 @@ namespace Felix
                 if ( (countMarker >= 3)&&(setMarker<MaxMarker) )
                 {
                     lM3mark.Text = "Mkr " + System.Convert.ToString(setMarker+1);
-                    lM3mark.Image = (markers[setMarker].Img);
+                    lM3mark.Image = markers[setMarker].Img;
                     lM3mark.Visible = true;
 
                     if (markers[setMarker].DeltaMark == -1)
@@ -297,7 +290,7 @@ namespace Felix
                 if ( (countMarker >= 4)&&(setMarker<MaxMarker) )
                 {
                     lM4mark.Text = "Mkr " + System.Convert.ToString(setMarker+1);
-                    lM4mark.Image = (markers[setMarker].Img);
+                    lM4mark.Image = markers[setMarker].Img;
                     lM4mark.Visible = true;
 
                     if (markers[setMarker].DeltaMark == -1)
@@ -386,7 +379,7 @@ namespace Felix
                 if ( (countMarker >= 5)&&(setMarker<MaxMarker) )
                 {
                     lM5mark.Text = "Mkr " + System.Convert.ToString(setMarker+1);
-                    lM5mark.Image = (markers[setMarker].Img);
+                    lM5mark.Image = markers[setMarker].Img;
                     lM5mark.Visible = true;
 
                     if (markers[setMarker].DeltaMark == -1)
@@ -475,7 +468,7 @@ namespace Felix
                 if ( (countMarker >= 6)&&(setMarker<MaxMarker) )
                 {
                     lM6mark.Text = "Mkr " + System.Convert.ToString(setMarker+1);
-                    lM6mark.Image = (markers[setMarker].Img);
+                    lM6mark.Image = markers[setMarker].Img;
                     lM6mark.Visible = true;
 
                     if (markers[setMarker].DeltaMark == -1)
