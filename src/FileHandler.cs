@@ -28,7 +28,7 @@ namespace Felix
 		}
 
 		//Reads single line while discarding empty lines
-		private static string readLine(StreamReader sr)
+		private static string readLine(TextReader sr)
 		{
 			string line = sr.ReadLine();
 			while(line == "")
@@ -47,12 +47,12 @@ namespace Felix
 			}
 
 			TraceData td = new TraceData();
-			StreamReader sr;
+			TextReader sr;
 			string data;
-			//Tries to open and initialize the reader
+			//Tries to read the file and initialize the reader
 			try
 			{
-				sr = new StreamReader(path, System.Text.Encoding.Unicode);
+				sr = new StringReader(File.ReadAllText(path, System.Text.Encoding.Unicode));
 			}
 			catch(Exception e)
 			{
@@ -262,8 +262,8 @@ namespace Felix
 						raiseError("Incorrect file format.\nPlease make sure that the file specified is correct.");
 						return null;
 					}
-					td.DataSize = i;
 				}
+				td.DataSize = i;
 			} 
 			else
 			{
@@ -483,7 +483,7 @@ namespace Felix
 				td.Comment = data;
 			}
 			
-			//Properly closes the file handle before returning
+			//Properly closes the reader before returning
 			sr.Close();
 			return td;
 		}
@@ -526,86 +526,92 @@ namespace Felix
 				return -1;
 			}
 			
-			//Writes the filename
-			sw.WriteLine(dat.FileName);
-			sw.WriteLine();
-			//Writes the type of trace
-			if(dat.TraceType.Equals("RL"))
+			try
 			{
-				sw.WriteLine("Return Loss Data\n");
-				sw.WriteLine("Best Frequency\t" + ConversionFunctions.FloatToString(dat.rl_marker.BestFrequency) + "\tMHz");
-				sw.WriteLine("Best Return Loss\t" + ConversionFunctions.FloatToString(dat.rl_marker.BestReturnLoss) + "\tdB");
-				sw.WriteLine("Best SWR\t" + ConversionFunctions.FloatToString(dat.rl_marker.BestSWR));
-				sw.WriteLine("Worst Frequency\t" + ConversionFunctions.FloatToString(dat.rl_marker.WorstFrequency) + "\tMHz");
-				sw.WriteLine("Worst Return Loss\t" + ConversionFunctions.FloatToString(dat.rl_marker.WorstReturnLoss) + "\tdB");
-				sw.WriteLine("Worst SWR\t" + ConversionFunctions.FloatToString(dat.rl_marker.WorstSWR));
-			}
-			else
-			{
-				sw.WriteLine("Distance To Fault Data\n");
-				for(int i = 1; i <= 4; i++)
+				//Writes the filename
+				sw.WriteLine(dat.FileName);
+				sw.WriteLine();
+				//Writes the type of trace
+				if(dat.TraceType.Equals("RL"))
 				{
-					sw.WriteLine("DTF " + i.ToString(CultureInfo.InvariantCulture) + " Return Loss\t" + ConversionFunctions.FloatToString(dat.dtf_marker.ReturnLoss[i-1]) + "\tdB");
-					sw.WriteLine("DTF " + i.ToString(CultureInfo.InvariantCulture) + " Distance in meters\t" + ConversionFunctions.FloatToString(dat.dtf_marker.DistanceM[i-1]) + "\tmeters");
-					sw.WriteLine("DTF " + i.ToString(CultureInfo.InvariantCulture) + " Distance in feet\t" + ConversionFunctions.FloatToString(dat.dtf_marker.DistanceFt[i-1]) + "\tfeet");
+					sw.WriteLine("Return Loss Data\n");
+					sw.WriteLine("Best Frequency\t" + ConversionFunctions.FloatToString(dat.rl_marker.BestFrequency) + "\tMHz");
+					sw.WriteLine("Best Return Loss\t" + ConversionFunctions.FloatToString(dat.rl_marker.BestReturnLoss) + "\tdB");
+					sw.WriteLine("Best SWR\t" + ConversionFunctions.FloatToString(dat.rl_marker.BestSWR));
+					sw.WriteLine("Worst Frequency\t" + ConversionFunctions.FloatToString(dat.rl_marker.WorstFrequency) + "\tMHz");
+					sw.WriteLine("Worst Return Loss\t" + ConversionFunctions.FloatToString(dat.rl_marker.WorstReturnLoss) + "\tdB");
+					sw.WriteLine("Worst SWR\t" + ConversionFunctions.FloatToString(dat.rl_marker.WorstSWR));
 				}
-			}
-			sw.WriteLine();
-			//Writes the trace data, if any
-			if(dat.XData != null && dat.YData != null && dat.DataSize > 0)
-			{
-				sw.WriteLine("Trace Data");
-				sw.WriteLine("X-AXIS\t\tY-AXIS");
-				for(int i = 0; i < dat.DataSize; i++)
+				else
 				{
-					sw.WriteLine(dat.XData[i].ToString("R", CultureInfo.InvariantCulture) + "\t" + dat.XUnit + "\t" + (-1 * dat.YData[i]).ToString("R", CultureInfo.InvariantCulture) + "\t" + dat.YUnit);
+					sw.WriteLine("Distance To Fault Data\n");
+					for(int i = 1; i <= 4; i++)
+					{
+						sw.WriteLine("DTF " + i.ToString(CultureInfo.InvariantCulture) + " Return Loss\t" + ConversionFunctions.FloatToString(dat.dtf_marker.ReturnLoss[i-1]) + "\tdB");
+						sw.WriteLine("DTF " + i.ToString(CultureInfo.InvariantCulture) + " Distance in meters\t" + ConversionFunctions.FloatToString(dat.dtf_marker.DistanceM[i-1]) + "\tmeters");
+						sw.WriteLine("DTF " + i.ToString(CultureInfo.InvariantCulture) + " Distance in feet\t" + ConversionFunctions.FloatToString(dat.dtf_marker.DistanceFt[i-1]) + "\tfeet");
+					}
 				}
 				sw.WriteLine();
+				//Writes the trace data, if any
+				if(dat.XData != null && dat.YData != null && dat.DataSize > 0)
+				{
+					sw.WriteLine("Trace Data");
+					sw.WriteLine("X-AXIS\t\tY-AXIS");
+					for(int i = 0; i < dat.DataSize; i++)
+					{
+						sw.WriteLine(dat.XData[i].ToString("R", CultureInfo.InvariantCulture) + "\t" + dat.XUnit + "\t" + (-1 * dat.YData[i]).ToString("R", CultureInfo.InvariantCulture) + "\t" + dat.YUnit);
+					}
+					sw.WriteLine();
+				}
+				//Writes the setup data
+				if(dat.TraceType.Equals("DTF") && dat.dtfsetup_data!= null)
+				{
+					sw.WriteLine("SETUP DATA");
+					sw.WriteLine("Start Distance\t" + dat.dtfsetup_data.StartDistance);
+					sw.WriteLine("Stop Distance\t" + dat.dtfsetup_data.StopDistance);
+					sw.WriteLine("Calibration Start Freq\t" + dat.dtfsetup_data.CalibrationStart);
+					sw.WriteLine("Calibration Stop Freq\t" + dat.dtfsetup_data.CalibrationStop);
+					sw.WriteLine("Cable Type\t" + dat.dtfsetup_data.CableType);
+					sw.WriteLine("Cable Atten\t" + dat.dtfsetup_data.CableAtten);
+					sw.WriteLine("Prop Vel\t" + dat.dtfsetup_data.PropVel);
+					sw.WriteLine();
+				}
+				else if(dat.TraceType.Equals("RL") && dat.rlsetup_data != null)
+				{
+					sw.WriteLine("SETUP DATA");
+					sw.WriteLine("Start Freq\t" + dat.rlsetup_data.StartFreq);
+					sw.WriteLine("Stop Freq\t" + dat.rlsetup_data.StopFreq);
+					sw.WriteLine("Calibration Start Freq\t" + dat.rlsetup_data.CalibrationStart);
+					sw.WriteLine("Calibration Stop Freq\t" + dat.rlsetup_data.CalibrationStop);
+					sw.WriteLine();
+				}
+				//Writes the GPS data
+				if(dat.gps_data == null)
+				{
+					sw.WriteLine("GPS Not Locked\n");
+				}
+				else
+				{
+					sw.WriteLine("Latitude: " + dat.gps_data.Latitude);
+					sw.WriteLine("Longitude: " + dat.gps_data.Longitude);
+					sw.WriteLine("Altitude in Meters: " + dat.gps_data.AltitudeM);
+					sw.WriteLine("Altitude in Feet: " + dat.gps_data.AltitudeFt);
+					sw.WriteLine("Satellites Tracked: " + dat.gps_data.NumSatellites.ToString(CultureInfo.InvariantCulture));
+					sw.WriteLine("Time: " + dat.gps_data.Time);
+					sw.WriteLine();
+				}
+				//Writes the credits
+				sw.WriteLine("Agilent Technologies\n");
+				//Writes the optional comment, if any
+				if(!dat.Comment.Trim().Equals(""))
+					sw.WriteLine(dat.Comment);
 			}
-			//Writes the setup data
-			if(dat.TraceType.Equals("DTF") && dat.dtfsetup_data!= null)
+			finally
 			{
-				sw.WriteLine("SETUP DATA");
-				sw.WriteLine("Start Distance\t" + dat.dtfsetup_data.StartDistance);
-				sw.WriteLine("Stop Distance\t" + dat.dtfsetup_data.StopDistance);
-				sw.WriteLine("Calibration Start Freq\t" + dat.dtfsetup_data.CalibrationStart);
-				sw.WriteLine("Calibration Stop Freq\t" + dat.dtfsetup_data.CalibrationStop);
-				sw.WriteLine("Cable Type\t" + dat.dtfsetup_data.CableType);
-				sw.WriteLine("Cable Atten\t" + dat.dtfsetup_data.CableAtten);
-				sw.WriteLine("Prop Vel\t" + dat.dtfsetup_data.PropVel);
-				sw.WriteLine();
+				//Closes the file handle
+				sw.Close();
 			}
-			else if(dat.TraceType.Equals("RL") && dat.rlsetup_data != null)
-			{
-				sw.WriteLine("SETUP DATA");
-				sw.WriteLine("Start Freq\t" + dat.rlsetup_data.StartFreq);
-				sw.WriteLine("Stop Freq\t" + dat.rlsetup_data.StopFreq);
-				sw.WriteLine("Calibration Start Freq\t" + dat.rlsetup_data.CalibrationStart);
-				sw.WriteLine("Calibration Stop Freq\t" + dat.rlsetup_data.CalibrationStop);
-				sw.WriteLine();
-			}
-			//Writes the GPS data
-			if(dat.gps_data == null)
-			{
-				sw.WriteLine("GPS Not Locked\n");
-			}
-			else
-			{
-				sw.WriteLine("Latitude: " + dat.gps_data.Latitude);
-				sw.WriteLine("Longitude: " + dat.gps_data.Longitude);
-				sw.WriteLine("Altitude in Meters: " + dat.gps_data.AltitudeM);
-				sw.WriteLine("Altitude in Feet: " + dat.gps_data.AltitudeFt);
-				sw.WriteLine("Satellites Tracked: " + dat.gps_data.NumSatellites.ToString(CultureInfo.InvariantCulture));
-				sw.WriteLine("Time: " + dat.gps_data.Time);
-				sw.WriteLine();
-			}
-			//Writes the credits
-			sw.WriteLine("Agilent Technologies\n");
-			//Writes the optional comment, if any
-			if(!dat.Comment.Trim().Equals(""))
-				sw.WriteLine(dat.Comment);
-			//Closes the file handle
-			sw.Close();
 			return 0;
 		}
 	}

@@ -1,3 +1,7 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
 using Felix;
 using Xunit;
 
@@ -29,6 +33,15 @@ namespace E7495xPostProc.Tests
 				Assert.Equal("m", dtf.XUnit);
 				Assert.Equal("6.8 dB/100m", dtf.dtfsetup_data.CableAtten);
 				Assert.Null(dtf.gps_data);
+
+				// A trace of a single point keeps it.
+				string[] lines = File.ReadAllLines(Ui.DataFile("rl.xls"), Encoding.Unicode);
+				int point = Array.FindIndex(lines, l => l.Contains("\tHz\t"));
+				string one = Ui.NewPath("one.xls");
+				File.WriteAllLines(one, lines.Where((l, i) => i <= point || !l.Contains("\tHz\t")), Encoding.Unicode);
+				TraceData single = FileHandler.readFile(one);
+				Assert.Equal(1, single.DataSize);
+				Assert.Equal(1800000000d, single.XData[0]);
 			});
 		}
 
@@ -58,9 +71,12 @@ namespace E7495xPostProc.Tests
 			Ui.Test(() =>
 			{
 				TraceData td = null;
-				Ui.Run(new[] { Ui.Button("OK") }, () => td = FileHandler.readFile(Ui.DataFile("bad.xls")));
+				string bad = Ui.Copy("bad.xls");
+				Ui.Run(new[] { Ui.Button("OK") }, () => td = FileHandler.readFile(bad));
 				Assert.Null(td);
 				Assert.Contains("Incorrect file format", Ui.Messages[0]);
+				// The file is not held open: it can be written again at once.
+				using (new FileStream(bad, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
 			});
 		}
 
