@@ -80,7 +80,9 @@ namespace Felix
 			tp.AddArc(w / 4f, h / 4f, w / 4f, h / 2f, 180.0F, -180.0F);
 			tp.AddArc(w / 2f, h / 4f, w / 4f, h / 2f, 180.0F, 180.0F);
 			tp.AddArc(3f * w / 4f, h / 4f, w / 4f, h / 2f, 180.0F, -180.0F);
-			g.DrawPath(new Pen(tcolor), tp);
+			using (Pen tpen = new Pen(tcolor))
+				g.DrawPath(tpen, tp);
+			tp.Dispose();
 
 			Point[] points;
 			int x = (int) Math.Floor(w / 2f + 0.5f);
@@ -159,6 +161,7 @@ namespace Felix
 				g.DrawLine(p, new Point(x, y - size), new Point(x + size, y + size));
 				g.DrawLine(p, new Point(x - size, y + size), new Point(x + size, y - size / 2 + 1));
 			}
+			p.Dispose();
 		}
 
 		/// <summary>
@@ -176,12 +179,18 @@ namespace Felix
 			m_ScreenContextMenu.MenuItems[3].Visible = false;
 			this.TopMost = true;
 			pd.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printScreen);
-			pd.Print();
-			this.TopMost = false;
-			m_ScreenContextMenu.MenuItems[0].Visible = true;
-			m_ScreenContextMenu.MenuItems[1].Visible = true;
-			m_ScreenContextMenu.MenuItems[2].Visible = true;
-			m_ScreenContextMenu.MenuItems[3].Visible = true;
+			try
+			{
+				pd.Print();
+			}
+			finally
+			{
+				this.TopMost = false;
+				m_ScreenContextMenu.MenuItems[0].Visible = true;
+				m_ScreenContextMenu.MenuItems[1].Visible = true;
+				m_ScreenContextMenu.MenuItems[2].Visible = true;
+				m_ScreenContextMenu.MenuItems[3].Visible = true;
+			}
 		}
 
 		/// <summary>
@@ -196,6 +205,7 @@ namespace Felix
 			Image image = sc.CaptureWindow(this.Handle);
 			double imageRatio = (double) image.Height / (double) image.Width;
 			g.DrawImage(image, new Rectangle(e.PageBounds.X, e.PageBounds.Y, e.MarginBounds.Width, (int) (e.MarginBounds.Width * imageRatio)));
+			image.Dispose();
 		}
 
 		/// <summary>
@@ -209,6 +219,7 @@ namespace Felix
 			Image image = xyGraph1.CreateImage();
 			double imageRatio = (double) image.Height / (double) image.Width;
 			g.DrawImage(image, new Rectangle(e.PageBounds.X, e.PageBounds.Y, e.MarginBounds.Width, (int) (e.MarginBounds.Width * imageRatio)));
+			image.Dispose();
 		}
 
 		/// <summary>

@@ -1,6 +1,7 @@
 using java.lang;
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using Agilent.TMFramework.DataVisualization;
 
@@ -283,7 +284,8 @@ namespace Felix
                 // Change attributes only within selected marker. force to re-draw 
                 // other markers for deselecting
                 this.OldMark = Markerlist.SelectedIndex;
-                this.MarkArray[OldMark].XPos = java.lang.Double.parseDouble(this.tEMXpos.Text);
+                // a box that holds no number leaves the marker where it is
+                if (double.TryParse(this.tEMXpos.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out double xPos)) this.MarkArray[OldMark].XPos = xPos;
                 this.MarkArray[OldMark].Color = (Color)this.ColorList.SelectedItem;
                 this.MarkArray[OldMark].Style = (Agilent.TMFramework.DataVisualization.ShapeStyle)this.ShapeList.SelectedItem;
                 this.MarkArray[OldMark].HCur = this.cbHorCur.Checked;
@@ -336,12 +338,14 @@ namespace Felix
 
                     this.markers[num].Img.Dispose();
                     this.markers[num].Img = new System.Drawing.Bitmap(40, 15);
-                    this.actionDrawMarker(
-                        Graphics.FromImage(this.markers[num].Img), 40, 15,
-                        this.markers[num].Trace.Line.Color, this.markers[num].Style,
-                        this.markers[num].Color);
+                    using (Graphics g = Graphics.FromImage(this.markers[num].Img))
+                        this.actionDrawMarker(
+                            g, 40, 15,
+                            this.markers[num].Trace.Line.Color, this.markers[num].Style,
+                            this.markers[num].Color);
                 }
             }
+            EdM.Dispose();
             this.xyGraph1.Refresh();
         }
 
@@ -353,7 +357,7 @@ namespace Felix
             // Terminate old marker entry
             if (this.OldMark != -1)
             {
-                this.MarkArray[OldMark].XPos = java.lang.Double.parseDouble(this.tEMXpos.Text);
+                if (double.TryParse(this.tEMXpos.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out double xPos)) this.MarkArray[OldMark].XPos = xPos;
                 this.MarkArray[OldMark].Color = (Color)this.ColorList.SelectedItem;
                 this.MarkArray[OldMark].Style = (Agilent.TMFramework.DataVisualization.ShapeStyle)this.ShapeList.SelectedItem;
                 this.MarkArray[OldMark].HCur = this.cbHorCur.Checked;

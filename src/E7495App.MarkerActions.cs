@@ -134,6 +134,7 @@ namespace Felix{
                             markers[index]=new MarkerData();
                         }
                         else{
+                            f.Dispose();
                             return;
                         }
                         Agilent.TMFramework.DataVisualization.Marker aMark=new Agilent.TMFramework.DataVisualization.Marker();
@@ -156,7 +157,8 @@ namespace Felix{
 
                         //store reference to trace and marker
                         markers[index].Trace=xyGraph1.Traces[put2Index];
-                        actionDrawMarker(System.Drawing.Graphics.FromImage(markers[index].Img),40,15,markers[index].Trace.Line.Color,markers[index].Style,markers[index].Color);
+                        using(System.Drawing.Graphics g=System.Drawing.Graphics.FromImage(markers[index].Img))
+                            actionDrawMarker(g,40,15,markers[index].Trace.Line.Color,markers[index].Style,markers[index].Color);
                         markers[index].Mark=xyGraph1.Traces[put2Index].Markers[0];
                         for(int index2=0;index2<=put2Index;index2++){
                             switch(index2){
@@ -208,6 +210,7 @@ namespace Felix{
                                 xValues=Overlay4.XData;
                                 break;
                             default:
+                                f.Dispose();
                                 return;
                         }
                         // adjust marker to be visible in panel
@@ -234,6 +237,7 @@ namespace Felix{
                         actionRefreshMarkerInfo();
                     }
                 }
+                f.Dispose();
             }
         }
         // remove marker
@@ -327,6 +331,7 @@ namespace Felix{
                                     xyGraph1.PlotAll();
                                     this.panMarkInfo.ResumeLayout();
                                     this.xyGraph1.ResumeLayout();
+                                    f.Dispose();
                                     return;
                                 }
                             }
@@ -335,6 +340,7 @@ namespace Felix{
                         MessageBox.Show("The marker to be removed has not been found.\n Please try again.","Error",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
                     }
                 }
+            f.Dispose();
             }
         // edit existing Mark
         private void actionEditMark(System.Object sender , System.EventArgs e){

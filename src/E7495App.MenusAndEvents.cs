@@ -605,13 +605,15 @@ namespace Felix
 
 			if (!TraceCols[e.Index].Equals(Color.Black))
 			{
+				SolidBrush traceBrush = new SolidBrush(TraceCols[e.Index]);
 				e.Graphics.FillRectangle(
-					new SolidBrush(TraceCols[e.Index]), 
+					traceBrush, 
 					_tabBounds.Left+5,
 					_tabBounds.Top+4,
 					10,
 					_tabBounds.Height-6
 					);
+				traceBrush.Dispose();
 
 				e.Graphics.DrawRectangle(
 					Pens.Black, 
@@ -627,6 +629,7 @@ namespace Felix
 			// Draw string.
 			e.Graphics.DrawString(_tabPage.Text, e.Font,
 				Brushes.Black, _tabBounds, _textFormat);
+			_textFormat.Dispose();
 		}
 
 		private void onTBarButton(Object sender, ToolBarButtonClickEventArgs e)

@@ -63,6 +63,7 @@ public partial class E7495App : System.Windows.Forms.Form{
 			selectForm.ControlBox = false;
 			selectForm.CancelButton = btnOK;
 			selectForm.ShowDialog();
+			selectForm.Dispose();
 			if(rBtnNewOver.Checked==true)
 			{
 				actionAddOver(sender,e);
@@ -199,8 +200,8 @@ public partial class E7495App : System.Windows.Forms.Form{
 					myTrace.Visible = true;
 					//File name doesn't need to include the extension when it was opened...hence the code below
 					//We shouldn't have to include the extension in the comment either. hence this code:
-					int extensionindex = this.data.FileName.IndexOf('.');
-					myTrace.DisplayName = this.data.FileName.Substring(0,extensionindex);
+					int extensionindex = this.data.FileName.LastIndexOf('.');
+					myTrace.DisplayName = extensionindex<0 ? this.data.FileName : this.data.FileName.Substring(0,extensionindex);
 					this.xyGraph1.Traces.Add(myTrace);
 					this.xyGraph1.PlotAll();
 					this.TraceCols[0]=(Color)this.ColList[0];
@@ -230,8 +231,8 @@ public partial class E7495App : System.Windows.Forms.Form{
 					this.TraceCols[0]=Color.Black;
 				this.legTabs.SuspendLayout();
 				TabPage tb = new TabPage();
-				int extensionindex1 = this.data.FileName.IndexOf('.');
-				tb.Text = this.data.FileName.Substring(0,extensionindex1);
+				int extensionindex1 = this.data.FileName.LastIndexOf('.');
+				tb.Text = extensionindex1<0 ? this.data.FileName : this.data.FileName.Substring(0,extensionindex1);
 				tb.ImageIndex = 0;
 				this.legTabs.TabPages.Add(tb);
 				this.legTabs.SelectedTab = tb;

@@ -60,6 +60,7 @@ if(f.ShowDialog().Equals(DialogResult.OK))
     if(tr.SelectedIndex <= 0 || tr.SelectedIndex > countOverlay) {
         MessageBox.Show("Invalid selection made.\n Please try again.", "Error", 
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        f.Dispose();
         return;
     }
     else {
@@ -162,6 +163,7 @@ if(f.ShowDialog().Equals(DialogResult.OK))
 
     }
 }// if Showdialog 
+f.Dispose();
 }
 
 /*************************************
@@ -380,6 +382,7 @@ if(f.ShowDialog().Equals(DialogResult.OK))
             MessageBox.Show("An error occured while loading overlay data.\n" + 
             "Please close the Edit Overlay box, and try again.", "Error", 
             MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            eSpecForm.Dispose();
             return;
         }
     }
@@ -398,14 +401,16 @@ if(f.ShowDialog().Equals(DialogResult.OK))
         if (markers[r] != null) {
             markers[r].Img.Dispose();
             markers[r].Img = new Bitmap(40, 15);
-            actionDrawMarker(Graphics.FromImage(markers[r].Img), 40, 15, 
-                markers[r].Trace.Line.Color, markers[r].Style, markers[r].Color);
+            using (Graphics g = Graphics.FromImage(markers[r].Img))
+                actionDrawMarker(g, 40, 15, 
+                    markers[r].Trace.Line.Color, markers[r].Style, markers[r].Color);
         }
     }
     actionRefreshMarkerInfo();
     legTabs.Refresh();
     xyGraph1.Refresh();
     }
+    eSpecForm.Dispose();
 }
 
 /********************************

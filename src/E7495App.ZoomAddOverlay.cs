@@ -202,6 +202,7 @@ namespace Felix
 					MessageBox.Show("The values entered are incorrect, because the maximum value(s) is/are less than the minimum. \nPlease enter different value(s).","Error",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				}
 			}
+			f.Dispose();
 		}
 
 		void actionAddOver(Object sender, System.EventArgs e)
@@ -216,11 +217,13 @@ namespace Felix
 				f.Multiselect = false;
 				if((f.ShowDialog()).Equals(DialogResult.Cancel))
 				{
+					f.Dispose();
 					return;
 				}
 				else
 				{
 					String fileName = f.FileName.Trim();
+					f.Dispose();
 					if(fileName =="")
 					{
 						MessageBox.Show("The selected file name is not valid.\n Please try selecting another filename.","Error",MessageBoxButtons.OK,MessageBoxIcon.Warning);
@@ -379,8 +382,8 @@ namespace Felix
 							t.Line.Visible = true;
 							t.SetData(td.XData,td.YData);   
 							t.Visible = true;
-							int ind = td.FileName.IndexOf('.');			
-							t.DisplayName = td.FileName.Substring(0,ind);
+							int ind = td.FileName.LastIndexOf('.');			
+							t.DisplayName = ind<0 ? td.FileName : td.FileName.Substring(0,ind);
 							this.xyGraph1.Traces.Add(t);
 							this.xyGraph1.PlotAll();
 							TraceCols[countOverlay+1] = Color.FromKnownColor(((Color)ColList[0]).ToKnownColor());
@@ -416,8 +419,8 @@ namespace Felix
 
 					this.legTabs.SuspendLayout();
 					TabPage p = new TabPage();
-					int i1 = td.FileName.IndexOf('.');			
-					p.Text = td.FileName.Substring(0,i1);
+					int i1 = td.FileName.LastIndexOf('.');			
+					p.Text = i1<0 ? td.FileName : td.FileName.Substring(0,i1);
 					p.ImageIndex = 0;
 					legTabs.TabPages.Add(p);
 					legTabs.SelectedTab = p;

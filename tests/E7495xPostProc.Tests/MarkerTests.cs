@@ -23,6 +23,7 @@ namespace E7495xPostProc.Tests
 				E7495App app = Ui.Start();
 				Ui.Open(app, Ui.DataFile("rl.xls"));
 				AddMarker(app);
+				Assert.True(Ui.Answered[0].IsDisposed);
 				MarkerData m = Ui.Get<MarkerData[]>(app, "markers")[0];
 				Assert.Equal(1928d, m.XPos, 6);
 				Assert.Equal(-18.7d, m.YPos, 6);
@@ -95,6 +96,7 @@ namespace E7495xPostProc.Tests
 					Ui.Get<ComboBox>(app, "Markerlist").SelectedIndex = 0;
 					Ui.Press(f, "Remove");
 				});
+				Assert.True(Ui.Answered[0].IsDisposed);
 				Assert.Null(markers[0]);
 				Assert.Equal(-1, markers[1].DeltaMark);
 				Assert.Equal("Mkr 2", Ui.Text(app, "lM1mark"));
@@ -145,6 +147,20 @@ namespace E7495xPostProc.Tests
 				Assert.Same(graph.Traces[1], m.Trace);
 				Assert.Equal(20.12d, m.XPos, 6);
 				Assert.Equal("20.12", Ui.Text(app, "lM2xval"));
+				// A box that holds no number leaves each marker where it is; the other changes apply.
+				MarkerData first = Ui.Get<MarkerData[]>(app, "markers")[0];
+				double firstX = first.XPos;
+				Ui.Menu(app, "menuEditMark", Edit(app, f =>
+				{
+					Ui.Get<TextBox>(app, "tEMXpos").Text = "abc";
+					Ui.Commit(Ui.Get<ComboBox>(app, "Markerlist"), 1);
+					Ui.Get<TextBox>(app, "tEMXpos").Text = "";
+					Ui.Get<ComboBox>(app, "ColorList").SelectedItem = Color.Yellow;
+				}));
+				Assert.True(Ui.Answered[0].IsDisposed);
+				Assert.Equal(firstX, first.XPos);
+				Assert.Equal(20.12d, m.XPos, 6);
+				Assert.Equal(Color.Yellow, m.Mark.Shape.Color);
 			});
 		}
 	}

@@ -91,6 +91,7 @@ namespace E7495xPostProc.Tests
 					Ui.Find<ComboBox>(f, c => true).SelectedIndex = 1;
 					Ui.Press(f, "Remove");
 				});
+				Assert.True(Ui.Answered[0].IsDisposed);
 				Assert.Single(graph.Traces);
 				Assert.Equal(1, Ui.Get<TabControl>(app, "legTabs").TabCount);
 				Assert.Null(Ui.Get<TraceData>(app, "Overlay1"));
@@ -116,6 +117,7 @@ namespace E7495xPostProc.Tests
 					Ui.Get<TextBox>(app, "thick").Text = "300";
 					Ui.Press(f, "Ok");
 				});
+				Assert.True(Ui.Answered[0].IsDisposed);
 				Line line = graph.Traces[1].Line;
 				Assert.Equal(Color.Red, line.Color);
 				Assert.Equal(DashStyle.Dash, line.DashStyle);

@@ -61,6 +61,17 @@ namespace E7495xPostProc.Tests
 				Assert.Equal(Color.White.ToArgb(), all.GetPixel(10, 750 * app.Height / app.Width + 20).ToArgb());
 				Bitmap plot = Print(app, "printGraph");
 				Assert.Equal(Color.Black.ToArgb(), plot.GetPixel((graph.MarginLeft + 5) * 750 / graph.Width, (graph.MarginTop + 5) * 750 / graph.Width).ToArgb());
+				// Print All that fails (this machine has no printer) still puts the window and its menu back.
+				MenuItem printAll = Ui.Get<MenuItem>(app, "m_ScreenContextMenuPrint");
+				try
+				{
+					printAll.PerformClick();
+				}
+				catch (InvalidPrinterException)
+				{
+				}
+				Assert.False(app.TopMost);
+				Assert.True(printAll.Visible && Ui.Get<MenuItem>(app, "m_ScreenContextMenuCopyGraph").Visible);
 			});
 		}
 	}

@@ -14,6 +14,7 @@ namespace E7495xPostProc.Tests
 	{
 		private static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
 		private static readonly List<string> messages = new List<string>();
+		private static readonly List<Form> answered = new List<Form>();
 		private static readonly System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
 		private static Timer timer;
 		private static DateTime idleSince = DateTime.MaxValue;
@@ -110,6 +111,7 @@ namespace E7495xPostProc.Tests
 		public static void Run(Action<Form>[] dialogs, Action action)
 		{
 			messages.Clear();
+			answered.Clear();
 			foreach (Action<Form> d in dialogs)
 				answers.Enqueue(d);
 			idleSince = DateTime.MaxValue;
@@ -135,6 +137,12 @@ namespace E7495xPostProc.Tests
 			}
 			if (messages.Any(m => m.StartsWith("UNANSWERED")))
 				throw new InvalidOperationException(string.Join("\n", messages));
+		}
+
+		// The dialogs that the last action showed and that were answered, in order.
+		public static List<Form> Answered
+		{
+			get { return answered; }
 		}
 
 		// The texts of the message boxes that the last action showed.
@@ -164,6 +172,7 @@ namespace E7495xPostProc.Tests
 			}
 			idleSince = DateTime.MaxValue;
 			timer.Stop();
+			answered.Add(dialog);
 			try
 			{
 				answers.Dequeue()(dialog);

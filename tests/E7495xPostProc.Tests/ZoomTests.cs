@@ -30,6 +30,7 @@ namespace E7495xPostProc.Tests
 				Ui.Open(app, Ui.DataFile("rl.xls"));
 				XYGraph graph = Ui.Get<XYGraph>(app, "xyGraph1");
 				Ui.Menu(app, "menuAdjZoom", Ranges("1850", "1950", "-30", "0"));
+				Assert.True(Ui.Answered[0].IsDisposed);
 				Assert.Equal(new[] { 1850d, 1950d, -30d, 0d }, new[] { graph.XAxis.MinValue, graph.XAxis.MaxValue, graph.YAxis.MinValue, graph.YAxis.MaxValue });
 				Ui.Menu(app, "menuAdjZoom", Ranges("1900", "1800", "-30", "0"), Ui.Button("OK"));
 				Assert.Contains("maximum value(s) is/are less than the minimum", Ui.Messages[0]);
